@@ -1,0 +1,8 @@
+namespace ZaldaTo
+{
+    public class RequestModel
+    {
+        public string method { get; set; }
+        public object param { get; set; }
+    }
+}

@@ -7,7 +7,6 @@ using SyreRen.Http;
 using SyreRen.Log;
 using SyreRen.USB;
 using SyreRen.Reg;
-using SyreRen.Encry;
 using SyreRen.Cert;
 using System.Windows.Forms;
 

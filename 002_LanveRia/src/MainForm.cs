@@ -15,7 +15,6 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using SyreRen.ShareSun;
-using SyreRen.Common.CA;
 using System.IO;
 using System.Drawing;
 

@@ -129,7 +129,7 @@ namespace LanveRia.Main
             string strTel = txtTel.GetValue();
             if(yzmLable=="labReSetYzm") strTel = txtReSetTel.GetValue();
             else if (yzmLable == "labChangeYzm") strTel = txtChangeTel.Text.Trim();
-            if (!FormHelper.ValidateValue(strTel, ValidateHelper.enumValidateType.Tel, "手机号码"))
+            if (!FormHelper.ValidateValue(strTel, ValidateHelper.enumValidateType.手机号码, "手机号码"))
             {
                 return;
             }
@@ -206,7 +206,7 @@ namespace LanveRia.Main
                     btnLogin.Visible = true;
                     return;
                 }
-                if (!FormHelper.ValidateValue(tel, ValidateHelper.enumValidateType.Tel, "手机号码"))
+                if (!FormHelper.ValidateValue(tel, ValidateHelper.enumValidateType.手机号码, "手机号码"))
                 {
                     btnLogin.Visible = true;
                     return;
@@ -223,7 +223,7 @@ namespace LanveRia.Main
                 else if (loginType == GarvedexEntity.EnumEntity.LoginType.YZM)
                 {
                     // An SMS code must pass the numeric check before it is sent.
-                    if (!FormHelper.ValidateValue(pass, ValidateHelper.enumValidateType.Num, "验证码"))
+                    if (!FormHelper.ValidateValue(pass, ValidateHelper.enumValidateType.validateInt, "验证码"))
                     {
                         btnLogin.Visible = true;
                         return;
@@ -448,11 +448,11 @@ namespace LanveRia.Main
 
         private void btnReSet_Click(object sender, EventArgs e)
         {
-            if (!FormHelper.ValidateValue(txtReSetTel, ValidateHelper.enumValidateType.Tel, "手机号码"))
+            if (!FormHelper.ValidateValue(txtReSetTel, ValidateHelper.enumValidateType.手机号码, "手机号码"))
             {
                 return;
             }
-            if (!FormHelper.ValidateValue(txtReSetDx, ValidateHelper.enumValidateType.Num, "验证码"))
+            if (!FormHelper.ValidateValue(txtReSetDx, ValidateHelper.enumValidateType.validateInt, "验证码"))
             {
                 return;
             }
@@ -806,11 +806,11 @@ namespace LanveRia.Main
         /// </summary>
         private void EditUser()
         {
-            if (!FormHelper.ValidateValue(txtChangeTel, ValidateHelper.enumValidateType.Tel, "手机号码"))
+            if (!FormHelper.ValidateValue(txtChangeTel, ValidateHelper.enumValidateType.手机号码, "手机号码"))
             {
                 return;
             }
-            if (!FormHelper.ValidateValue(txtChangeDx, ValidateHelper.enumValidateType.Num, "验证码"))
+            if (!FormHelper.ValidateValue(txtChangeDx, ValidateHelper.enumValidateType.validateInt, "验证码"))
             {
                 return;
             }

@@ -522,11 +522,11 @@ namespace LanveRia.Ywbl
                 return false;
             }
 
-            if (!FormHelper.ValidateValue(txtJbrZjhm, ValidateHelper.enumValidateType.数字和字母, "证件号码"))
+            if (!FormHelper.ValidateValue(txtJbrZjhm, ValidateHelper.enumValidateType.身份证号码, "证件号码"))
             {
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrEmail, ValidateHelper.enumValidateType.邮箱, "经办人邮箱"))
+            if (!FormHelper.ValidateValue(txtJbrEmail, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
             {
                 return false;
             }
@@ -711,7 +711,7 @@ namespace LanveRia.Ywbl
                 {
                     return;
                 }
-                if (!FormHelper.ValidateValue(txtGmf_dzyx, ValidateHelper.enumValidateType.邮箱, "经办人邮箱"))
+                if (!FormHelper.ValidateValue(txtGmf_dzyx, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
                 {
                     return;
                 }

@@ -484,7 +484,7 @@ namespace LanveRia.Ywbl
         private void BindChk()
         {
             //初始化
-            DicApi.BindChk(chkNeedFp, 0, "pelbevo_need_fp", Program.configEntity.Access_Token, "03"); //需要发票
+            DicApi.BindChk(chkNeedFp, 0, "henrytech_need_fp", Program.configEntity.Access_Token, "03"); //需要发票
             //注册事件
             chkNeedFp.SelectedIndexChanged += new EventHandler(ChkNeedFp_SelectedIndexChanged); //需要发票
 
@@ -637,7 +637,7 @@ namespace LanveRia.Ywbl
                 FormHelper.ShowWarning("请上传身份证国徽面", "经办人证件");
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrTel, enumValidateType.Phone, "手机号码"))
+            if (!FormHelper.ValidateValue(txtJbrTel, enumValidateType.手机号码, "手机号码"))
             {
                 return false;
             }
@@ -645,11 +645,11 @@ namespace LanveRia.Ywbl
             {
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrZjhm, enumValidateType.IdCard, "证件号码"))
+            if (!FormHelper.ValidateValue(txtJbrZjhm, enumValidateType.身份证号码, "证件号码"))
             {
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrEmail, enumValidateType.Email, "经办人邮箱"))
+            if (!FormHelper.ValidateValue(txtJbrEmail, enumValidateType.电子邮箱, "经办人邮箱"))
             {
                 return false;
             }
@@ -823,7 +823,7 @@ namespace LanveRia.Ywbl
             {
                 if (!FormHelper.ValidateEmpty(txtGmf_mc, "发票抬头")) return;
                 if (!FormHelper.ValidateEmpty(txtGmf_nssbh, "纳税人识别号")) return;
-                if (!FormHelper.ValidateValue(txtGmf_dzyx, enumValidateType.Email, "经办人邮箱")) return;
+                if (!FormHelper.ValidateValue(txtGmf_dzyx, enumValidateType.电子邮箱, "经办人邮箱")) return;
                 fpEntity.fpName = txtGmf_mc.Text;
                 fpEntity.fpNssbh = txtGmf_nssbh.Text;
                 fpEntity.dwdz = txtGmf_dwdz.Text;

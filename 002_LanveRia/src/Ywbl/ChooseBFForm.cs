@@ -3,7 +3,6 @@ using LanveRia.UC;
 using GarvedexEntity;
 using SyreRen.Common;
 using SyreRen.Form;
-using SyreRen.HttpService;
 using System;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using SyreRen.ShareSun;
 using SyreRen;
 using SyreRen.Common;
 using SyreRen.Form;
-using SyreRen.HttpService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,14 +1,11 @@
 using ElvaRio;
-using LanveRia.Print;
 using ZaldaTo;
 using GarvedexEntity;
-using GarvedexEntity.xs;
 using SyreRen.Common;
 using SyreRen.File;
 using SyreRen.Form;
 using SyreRen.ShareSun;
 using SyreRen.USB;
-using SyreRen.xs;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections;
@@ -18,9 +15,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GarvedexEntity.szca;
-using SyreRen.szca;
-using LanveRia.szca;
 
 namespace LanveRia.Ywbl
 {
@@ -548,10 +542,10 @@ namespace LanveRia.Ywbl
                 FormHelper.ShowWarning("请上传身份证国徽面", "经办人证件");
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrTel, ValidateHelper.enumValidateType.Phone, "手机号码")) { return false; }
+            if (!FormHelper.ValidateValue(txtJbrTel, ValidateHelper.enumValidateType.手机号码, "手机号码")) { return false; }
             if (!FormHelper.ValidateEmpty(txtJbrName, "经办人姓名")) { return false; }
-            if (!FormHelper.ValidateValue(txtJbrZjhm, ValidateHelper.enumValidateType.idCard, "证件号码")) { return false; }
-            if (!FormHelper.ValidateValue(txtJbrEmail, ValidateHelper.enumValidateType.email, "经办人邮箱")) { return false; }
+            if (!FormHelper.ValidateValue(txtJbrZjhm, ValidateHelper.enumValidateType.身份证号码, "证件号码")) { return false; }
+            if (!FormHelper.ValidateValue(txtJbrEmail, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱")) { return false; }
             return true;
         }
 
@@ -728,7 +722,7 @@ namespace LanveRia.Ywbl
             {
                 if (!FormHelper.ValidateEmpty(txtGmf_mc, "发票抬头")) { return; }
                 if (!FormHelper.ValidateEmpty(txtGmf_nssbh, "纳税人识别号")) { return; }
-                if (!FormHelper.ValidateValue(txtGmf_dzyx, ValidateHelper.enumValidateType.email, "经办人邮箱")) { return; }
+                if (!FormHelper.ValidateValue(txtGmf_dzyx, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱")) { return; }
                 fpEntity.fpName = txtGmf_mc.Text;
                 fpEntity.fpNssbh = txtGmf_nssbh.Text;
                 fpEntity.dwdz = txtGmf_dwdz.Text;

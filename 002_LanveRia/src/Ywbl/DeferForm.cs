@@ -2,7 +2,6 @@ using ElvaRio;
 using GarvedexEntity;
 using SyreRen.Cert;
 using SyreRen.CFCA;
-using SyreRen.Collections;
 using SyreRen.Common;
 using SyreRen.EncDec;
 using SyreRen.Xml;
@@ -637,7 +636,7 @@ namespace LanveRia.Ywbl
                 SyreRen.Form.FormHelper.ShowWarning("请上传身份证国徽面", "经办人证件");
                 return false;
             }
-            else if (!SyreRen.Form.FormHelper.ValidateValue(txtJbrTel, SyreRen.Common.ValidateHelper.enumValidateType.Mobile, "手机号码"))
+            else if (!SyreRen.Form.FormHelper.ValidateValue(txtJbrTel, SyreRen.Common.ValidateHelper.enumValidateType.手机号码, "手机号码"))
             {
                 return false;
             }
@@ -645,11 +644,11 @@ namespace LanveRia.Ywbl
             {
                 return false;
             }
-            else if (!SyreRen.Form.FormHelper.ValidateValue(txtJbrZjhm, SyreRen.Common.ValidateHelper.enumValidateType.IdCard, "证件号码"))
+            else if (!SyreRen.Form.FormHelper.ValidateValue(txtJbrZjhm, SyreRen.Common.ValidateHelper.enumValidateType.身份证号码, "证件号码"))
             {
                 return false;
             }
-            else if (!SyreRen.Form.FormHelper.ValidateValue(txtJbrEmail, SyreRen.Common.ValidateHelper.enumValidateType.Email, "经办人邮箱"))
+            else if (!SyreRen.Form.FormHelper.ValidateValue(txtJbrEmail, SyreRen.Common.ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
             {
                 return false;
             }
@@ -789,7 +788,7 @@ namespace LanveRia.Ywbl
                 {
                     return;
                 }
-                if (!SyreRen.Form.FormHelper.ValidateValue(txtGmf_dzyx, SyreRen.Common.ValidateHelper.enumValidateType.Email, "经办人邮箱"))
+                if (!SyreRen.Form.FormHelper.ValidateValue(txtGmf_dzyx, SyreRen.Common.ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
                 {
                     return;
                 }

@@ -476,7 +476,7 @@ namespace LanveRia.Ywbl
                 FormHelper.ShowWarning("请上传身份证国徽面", "经办人证件");
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrTel, ValidateHelper.enumValidateType.Mobile, "手机号码"))
+            if (!FormHelper.ValidateValue(txtJbrTel, ValidateHelper.enumValidateType.手机号码, "手机号码"))
             {
                 return false;
             }
@@ -484,11 +484,11 @@ namespace LanveRia.Ywbl
             {
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrZjhm, ValidateHelper.enumValidateType.IDEntity, "证件号码"))
+            if (!FormHelper.ValidateValue(txtJbrZjhm, ValidateHelper.enumValidateType.身份证号码, "证件号码"))
             {
                 return false;
             }
-            if (!FormHelper.ValidateValue(txtJbrEmail, ValidateHelper.enumValidateType.Email, "经办人邮箱"))
+            if (!FormHelper.ValidateValue(txtJbrEmail, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
             {
                 return false;
             }
@@ -667,7 +667,7 @@ namespace LanveRia.Ywbl
                 {
                     return;
                 }
-                if (!FormHelper.ValidateValue(txtGmf_dzyx, ValidateHelper.enumValidateType.Email, "经办人邮箱"))
+                if (!FormHelper.ValidateValue(txtGmf_dzyx, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
                 {
                     return;
                 }

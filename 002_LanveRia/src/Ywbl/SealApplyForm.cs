@@ -549,7 +549,7 @@ namespace LanveRia.Ywbl
                 FormHelper.ShowWarning("请上传身份证国徽面", "经办人证件");
                 return false;
             }
-            else if (!FormHelper.ValidateValue(this.txtJbrTel, ValidateHelper.enumValidateType.mobile, "手机号码"))
+            else if (!FormHelper.ValidateValue(this.txtJbrTel, ValidateHelper.enumValidateType.手机号码, "手机号码"))
             {
                 return false;
             }
@@ -557,11 +557,11 @@ namespace LanveRia.Ywbl
             {
                 return false;
             }
-            else if (!FormHelper.ValidateValue(this.txtJbrZjhm, ValidateHelper.enumValidateType.sfzh, "证件号码"))
+            else if (!FormHelper.ValidateValue(this.txtJbrZjhm, ValidateHelper.enumValidateType.身份证号码, "证件号码"))
             {
                 return false;
             }
-            else if (!FormHelper.ValidateValue(this.txtJbrEmail, ValidateHelper.enumValidateType.email, "经办人邮箱"))
+            else if (!FormHelper.ValidateValue(this.txtJbrEmail, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
             {
                 return false;
             }
@@ -779,7 +779,7 @@ namespace LanveRia.Ywbl
                     return;
                 }
 
-                if (!FormHelper.ValidateValue(this.txtGmf_dzyx, ValidateHelper.enumValidateType.email, "经办人邮箱"))
+                if (!FormHelper.ValidateValue(this.txtGmf_dzyx, ValidateHelper.enumValidateType.电子邮箱, "经办人邮箱"))
                 {
                     return;
                 }

@@ -1,0 +1,7 @@
+namespace GarvedexEntity
+{
+    public class AddressEntity
+    {
+        public string address { get; set; }
+    }
+}

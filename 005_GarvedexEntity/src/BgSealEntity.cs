@@ -1,0 +1,8 @@
+namespace GarvedexEntity
+{
+    public class BgSealEntity
+    {
+        public string oldname { get; set; }
+        public string newname { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace GarvedexEntity
+{
+    public class DicEntity
+    {
+        public string DictLabel { get; set; }
+        public string DictValue { get; set; }
+    }
+}

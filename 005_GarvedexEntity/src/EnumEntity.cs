@@ -1,0 +1,11 @@
+namespace GarvedexEntity
+{
+    public class EnumEntity
+    {
+        public enum LoginType
+        {
+            Pass,
+            YZM
+        }
+    }
+}

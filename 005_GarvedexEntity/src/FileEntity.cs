@@ -1,0 +1,7 @@
+namespace GarvedexEntity
+{
+    public class FileEntity
+    {
+        public string FilePath { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GarvedexEntity
+{
+    public class PackageFpEntity
+    {
+        public string money { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace GarvedexEntity
+{
+    public class ReturnFpEntity
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GarvedexEntity
+{
+    public class TokenEntity
+    {
+        public string access_token { get; set; }
+    }
+}

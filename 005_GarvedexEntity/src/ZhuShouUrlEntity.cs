@@ -1,0 +1,8 @@
+namespace GarvedexEntity
+{
+    public class ZhuShouUrlEntity
+    {
+        public string name { get; set; }
+        public string url { get; set; }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LanveRia.Tests
+{
+    /// <summary>
+    /// Runs the backend stand-in on port 18081 (tests/App.config) with a fresh data folder for the "Backend" collection.
+    /// </summary>
+    public class BackendFixture : IDisposable
+    {
+        public const string Url = "http://127.0.0.1:18081";
+        private readonly Process process;
+        private readonly string dataDir = Path.Combine(Path.GetTempPath(), "backend-" + Guid.NewGuid().ToString("N"));
+
+        public BackendFixture()
+        {
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Backend/bin/Release/net48/Backend.exe"));
+            Directory.CreateDirectory(dataDir);
+            bool win = Environment.OSVersion.Platform == PlatformID.Win32NT;
+            string args = "18081 \"" + dataDir + "\"";
+            ProcessStartInfo psi = new ProcessStartInfo(win ? exe : "mono", win ? args : "\"" + exe + "\" " + args)
+            {
+                UseShellExecute = false,
+                CreateNoWindow = true,
+                RedirectStandardOutput = true
+            };
+            process = Process.Start(psi);
+            process.BeginOutputReadLine();
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (WebClient wc = new WebClient()) wc.DownloadString(Url + "/dev-api/system/dict/data/type/henrytech_need_fp");
+                    return;
+                }
+                catch (WebException ex) when (ex.Response != null)
+                {
+                    return;
+                }
+                catch (WebException)
+                {
+                    Thread.Sleep(200);
+                }
+            }
+            Dispose();
+            throw new InvalidOperationException("backend stand-in did not start: " + exe);
+        }
+
+        /// <summary>
+        /// The last SMS code the stand-in "sent" to tel (it keeps them in sms.json instead of sending).
+        /// </summary>
+        public string SmsCode(string tel)
+        {
+            return (string)JObject.Parse(File.ReadAllText(Path.Combine(dataDir, "sms.json")))[tel];
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+            {
+                process.Kill();
+                process.WaitForExit(5000);
+            }
+            try { Directory.Delete(dataDir, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Backend")]
+    public class BackendCollection : ICollectionFixture<BackendFixture>
+    {
+    }
+}

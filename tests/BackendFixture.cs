@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -32,25 +31,18 @@ namespace LanveRia.Tests
                 RedirectStandardOutput = true
             };
             process = Process.Start(psi);
+            // the stand-in prints this line once its listener is up; a foreign listener on the port makes it exit instead
+            ManualResetEventSlim started = new ManualResetEventSlim();
+            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("Backend stand-in")) started.Set(); };
             process.BeginOutputReadLine();
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; !started.Wait(200); i++)
             {
-                try
+                if (process.HasExited || i > 150)
                 {
-                    using (WebClient wc = new WebClient()) wc.DownloadString(Url + "/dev-api/system/dict/data/type/henrytech_need_fp");
-                    return;
-                }
-                catch (WebException ex) when (ex.Response != null)
-                {
-                    return;
-                }
-                catch (WebException)
-                {
-                    Thread.Sleep(200);
+                    Dispose();
+                    throw new InvalidOperationException("backend stand-in did not start on 18081: " + exe);
                 }
             }
-            Dispose();
-            throw new InvalidOperationException("backend stand-in did not start: " + exe);
         }
 
         /// <summary>

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ElvaRio;
 using GarvedexEntity;
@@ -381,18 +383,32 @@ namespace LanveRia.Tests
     }
 
     /// <summary>
-    /// Runs while no backend answers on 18081 (collections run one at a time).
+    /// Own listener on 18081 that answers an error envelope (collections run one at a time, so the stand-in is not up).
     /// </summary>
-    public class ElvaRioOfflineTests
+    public class ElvaRioErrorReplyTests
     {
         [Fact]
-        public void ZhuShou_KeepsCacheWhenServerDown()
+        public void ZhuShou_KeepsCacheOnErrorReply()
         {
-            string f = ElvaRioTests.CacheFile("BHList.txt");
+            string f = ElvaRioTests.CacheFile("BHList.txt"), marker = "{\"code\":\"200\",\"data\":[]}";
+            string before = File.Exists(f) ? File.ReadAllText(f) : null;
             Directory.CreateDirectory(Path.GetDirectoryName(f));
-            File.WriteAllText(f, "{\"code\":\"200\",\"data\":[]}");
-            Assert.Equal("500", ZhuShouApi.ZhushouBHList().code);
-            Assert.Equal("{\"code\":\"200\",\"data\":[]}", File.ReadAllText(f));
+            File.WriteAllText(f, marker);
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(BackendFixture.Url + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext ctx = listener.GetContext();
+                byte[] data = Encoding.UTF8.GetBytes("{\"code\":500,\"msg\":\"服务异常\"}");
+                ctx.Response.OutputStream.Write(data, 0, data.Length);
+                ctx.Response.Close();
+            });
+            RetEntity<List<BHEntity>> ret = ZhuShouApi.ZhushouBHList();
+            listener.Close();
+            Assert.Equal("服务异常", ret.msg);
+            Assert.Equal(marker, File.ReadAllText(f));
+            if (before == null) File.Delete(f); else File.WriteAllText(f, before);
         }
     }
 }

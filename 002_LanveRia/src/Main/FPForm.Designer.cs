@@ -109,7 +109,7 @@ namespace LanveRia.Main
             this.colMc.Name = "colMc";
             this.colMc.ReadOnly = true;
             this.colMc.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colMc.Width = 230;
+            this.colMc.Width = 200;
             // 
             // colNssbh
             // 
@@ -133,7 +133,7 @@ namespace LanveRia.Main
             this.colFphm.Name = "colFphm";
             this.colFphm.ReadOnly = true;
             this.colFphm.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colFphm.Width = 150;
+            this.colFphm.Width = 180;
             // 
             // colZt
             // 

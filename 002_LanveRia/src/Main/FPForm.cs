@@ -78,8 +78,8 @@ namespace LanveRia.Main
             {
                 if (ret.code == "200")
                 {
-                    FormHelper.ShowSuccess("申请成功-申请开票");
-                    GetFpList();
+                    FormHelper.ShowSuccess("申请成功，发票开具后可在此查看-申请开票");
+                    this.Close();
                 }
                 else
                 {

@@ -38,7 +38,6 @@ namespace LanveRia.Main
             // 
             // labCert
             // 
-            this.labCert.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.labCert.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labCert.Location = new System.Drawing.Point(30, 36);
             this.labCert.Name = "labCert";
@@ -48,7 +47,6 @@ namespace LanveRia.Main
             // 
             // labTip
             // 
-            this.labTip.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.labTip.ForeColor = System.Drawing.Color.Red;
             this.labTip.Location = new System.Drawing.Point(10, 258);
             this.labTip.Name = "labTip";
@@ -74,7 +72,10 @@ namespace LanveRia.Main
             // 
             // UC_Home
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
+            this.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.labTip);
             this.Controls.Add(this.panMain);

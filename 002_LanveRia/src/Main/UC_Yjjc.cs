@@ -60,6 +60,18 @@ namespace LanveRia.Main
             List<string> lisCsp = new List<string>();
             decimal keyCount = 0;
             bool kjOk = false;
+            Action<RetEntity<List<CAEntity>>, int> finish = (retList, keyNum) =>
+            {
+                try
+                {
+                    ShowResult(retList, retCAEntity, retCertEntity, lisCsp, keyNum, kjOk);
+                }
+                catch (Exception ex)
+                {
+                    SetJg(labZsJg, false, ex.Message);
+                }
+                EndTest();
+            };
             BackWorkHelper.Run(() =>
             {
                 kjOk = RegistryHelper.ClassesRootIsExsit("WOW6432Node\\CLSID\\{71BB5253-EF2B-4C5B-85FF-1FD6A03C29A6}");
@@ -86,25 +98,8 @@ namespace LanveRia.Main
                         retCertEntity = OneCertHelper.GeCerttList(lisCsp);
                     }
                 }
-            }, () =>
-            {
-                try
-                {
-                    ShowResult(retCAListEntity, retCAEntity, retCertEntity, lisCsp, (int)Math.Ceiling(keyCount), kjOk);
-                }
-                catch (Exception ex)
-                {
-                    SetJg(labZsJg, false, ex.Message);
-                }
-                EndTest();
-            }, (ex) =>
-            {
-                Program.configEntity.lisCsp.Clear();
-                Program.configEntity.lisCert.Clear();
-                Program.configEntity.KeyNum = 0;
-                SetJg(labKeyJg, false, ex.Message);
-                EndTest();
-            });
+            }, () => finish(retCAListEntity, (int)Math.Ceiling(keyCount)),
+            (ex) => finish(new RetEntity<List<CAEntity>>() { msg = ex.Message }, 0));
         }
 
         private void ShowResult(RetEntity<List<CAEntity>> retCAListEntity, RetEntity<CAEntity> retCAEntity, RetEntity<List<CertificateModel>> retCertEntity, List<string> lisCsp, int keyNum, bool kjOk)

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -10,11 +11,11 @@ using Xunit;
 namespace LanveRia.Tests
 {
     /// <summary>
-    /// Runs the backend stand-in on port 18081 (tests/App.config) with a fresh data folder for the "Backend" collection.
+    /// Runs the backend stand-in on the ApiUrl port of tests/App.config with a fresh data folder for the "Backend" collection.
     /// </summary>
     public class BackendFixture : IDisposable
     {
-        public const string Url = "http://127.0.0.1:18081";
+        public static readonly string Url = ConfigurationManager.AppSettings["ApiUrl"];
         private readonly Process process;
         private readonly string dataDir = Path.Combine(Path.GetTempPath(), "backend-" + Guid.NewGuid().ToString("N"));
 
@@ -23,7 +24,7 @@ namespace LanveRia.Tests
             string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Backend/bin/Release/net48/Backend.exe"));
             Directory.CreateDirectory(dataDir);
             bool win = Environment.OSVersion.Platform == PlatformID.Win32NT;
-            string args = "18081 \"" + dataDir + "\"";
+            string args = new Uri(Url).Port + " \"" + dataDir + "\"";
             ProcessStartInfo psi = new ProcessStartInfo(win ? exe : "mono", win ? args : "\"" + exe + "\" " + args)
             {
                 UseShellExecute = false,
@@ -40,7 +41,7 @@ namespace LanveRia.Tests
                 if (process.HasExited || i > 150)
                 {
                     Dispose();
-                    throw new InvalidOperationException("backend stand-in did not start on 18081: " + exe);
+                    throw new InvalidOperationException("backend stand-in did not start on " + Url + ": " + exe);
                 }
             }
         }

@@ -383,7 +383,7 @@ namespace LanveRia.Tests
     }
 
     /// <summary>
-    /// Own listener on 18081 that answers an error envelope (collections run one at a time, so the stand-in is not up).
+    /// Own listener on the ApiUrl port that answers an error envelope (collections run one at a time, so the stand-in is not up).
     /// </summary>
     public class ElvaRioErrorReplyTests
     {

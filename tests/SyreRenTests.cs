@@ -94,7 +94,7 @@ namespace LanveRia.Tests
     }
 
     /// <summary>
-    /// HttpWebHelper / WebClientHelper against a listener on the ApiUrl port (18081). Test collections run one at a time
+    /// HttpWebHelper / WebClientHelper against a listener on the ApiUrl port. Test collections run one at a time
     /// (BackendFixture.cs), so this never overlaps the backend stand-in on the same port.
     /// </summary>
     public class SyreRenHttpTests
@@ -102,7 +102,7 @@ namespace LanveRia.Tests
         private static Task<string[]> Serve(string reply)
         {
             HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:18081/");
+            listener.Prefixes.Add(BackendFixture.Url + "/");
             listener.Start();
             return Task.Run(() =>
             {

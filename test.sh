@@ -4,7 +4,10 @@ set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build LanveRia.sln -c Release -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export MONO_REGISTRY_PATH=$(mktemp -d)  # a registry of its own for each run (the tests plug the driver in and out)
+# Mono's Application.StartupPath is the runner's folder: run it from beside the program's files (Cache, package, GarvedexSeal.exe)
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.* tests/bin/Release/net48/
+runner=tests/bin/Release/net48/xunit.console.exe
 log=$(mktemp)
 set +e
 xvfb-run -a mono "$runner" tests/bin/Release/net48/LanveRia.Tests.dll -parallel none -noshadow 2>&1 | tee "$log"

@@ -299,6 +299,12 @@ namespace LanveRia
 
         private void USBEventHandler(object sender, EventArrivedEventArgs e)
         {
+            // The event comes on the WMI thread; Show() there hangs under Mono.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventArrivedEventHandler(USBEventHandler), sender, e);
+                return;
+            }
             if (e.NewEvent.ClassPath.ClassName == "__InstanceCreationEvent")
             {
                 USBJc(USBHelper.WhoUSBControllerDevice(e), true);

@@ -247,8 +247,18 @@ namespace Backend
                 int size = int.TryParse(r.Q.S("pageSize"), out int s) && s > 0 ? s : 10;
                 int num = int.TryParse(r.Q.S("pageNum"), out int n) && n > 0 ? n : 1;
                 string name = r.Q.S("cusname") ?? "";
-                return Ok(new JArray(Store.Arr("orders").OfType<JObject>().Where(o => o.S("userid") == Uid(r) && !string.IsNullOrEmpty(o.S("payTime")) && (o.S("cusname") ?? "").Contains(name)).Reverse().Skip((num - 1) * size).Take(size)));
+                return Ok(new JArray(Store.Arr("orders").OfType<JObject>().Where(o => o.S("userid") == Uid(r) && !string.IsNullOrEmpty(o.S("payTime")) && (r.Q.S("statusCode") != "1" || !Done(o)) && (o.S("cusname") ?? "").Contains(name)).Reverse().Skip((num - 1) * size).Take(size)));
             });
+            // the staff's review of an application (3 审核未通过 with refResone, 5 办理中), made by a test's own call
+            R("POST /_test/review/{orderid}", r =>
+            {
+                JObject o = Order(r.P[0]);
+                if (o == null)
+                    return NoOrder();
+                o.Patch(r.B);
+                Store.Save("orders");
+                return Ok(o);
+            }, true);
             R("POST /dev-api/jshr/order/add/fp/{orderid}", r =>
             {
                 JObject o = Mine(r, r.P[0]);

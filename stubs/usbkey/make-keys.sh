@@ -1,6 +1,6 @@
 #!/bin/bash
 # Re-makes the virtual USB keys (key.json + sign.pfx/enc.pfx, password 123456) with openssl:
-# stubs/usbkey/sample and tests/data/keys/{expired,longvalid,rsa1024}.
+# stubs/usbkey/sample and tests/data/keys/{expired,longvalid,rsa1024,jssl,sqggzy}.
 set -e
 cd "$(dirname "$0")/../.."
 T=$(mktemp -d); trap 'rm -rf "$T"' EXIT
@@ -54,3 +54,8 @@ key stubs/usbkey/sample HD2026000001 2048 20250301000000Z 20270228235959Z
 key tests/data/keys/expired HD2026000002 2048 20240101000000Z 20260101000000Z
 key tests/data/keys/longvalid HD2026000003 2048 20260101000000Z 20360101000000Z
 key tests/data/keys/rsa1024 HD2026000004 1024 20250301000000Z 20270228235959Z
+# keys whose subject is not this CA's OU: water-conservancy deferral (jssldzztb) and key replacement instead (sqggzy)
+SUBJ="/C=CN/O=江苏测试科技有限公司/OU=jssldzztb/CN=051@N91320000MA1TEST01X@江苏测试科技有限公司@0000000001"
+key tests/data/keys/jssl HD2026000005 2048 20250301000000Z 20270228235959Z
+SUBJ="/C=CN/O=江苏测试科技有限公司/OU=sqggzy/CN=051@N91320000MA1TEST01X@江苏测试科技有限公司@0000000001"
+key tests/data/keys/sqggzy HD2026000006 2048 20250301000000Z 20270228235959Z

@@ -755,6 +755,7 @@ namespace LanveRia.Main
         {
             if (!string.IsNullOrEmpty(Program.configEntity.Access_Token) && (DateHelper.GetIntervalOf2DateTime(Program.configEntity.TokenTime, DateTime.Now, "h") < 6))
             {
+                Program.ClickBtnName = "";
                 StepEntity stepEntity = new StepEntity() { trafficType = "21", cusType = "01", orderSource = Program.configEntity.OrderSource, stepType = "01" };
                 CertificateModel certificateModel = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
                 if (Program.configEntity.lisCsp.Contains("HaiTai Cryptographic Service Provider 20575"))

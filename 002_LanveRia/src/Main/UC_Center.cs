@@ -259,7 +259,7 @@ namespace LanveRia.Main
                         // Success stops any SMS countdown and restores all three code labels, so
                         // the login panel starts clean after a later logout.
                         timer1.Enabled = false;
-                        txtPass.Text = txtReSetDx.Text=txtReSetPass.Text = txtReSetPass2.Text = "";
+                        txtReSetDx.Text=txtReSetPass.Text = txtReSetPass2.Text = "";
                         txtChangeDx.Text = txtChangePass.Text = txtChangePass2.Text = "";
                         labYzm.Enabled= labReSetYzm.Enabled = labChangeYzm.Enabled = true;
                         labYzm.Text = labReSetYzm.Text = labChangeYzm.Text = "获取验证码";

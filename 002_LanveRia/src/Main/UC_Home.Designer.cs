@@ -56,6 +56,7 @@ namespace LanveRia.Main
             // 
             // panMain
             // 
+            this.panMain.AutoScroll = true;
             this.panMain.Controls.Add(this.uC_Btn1);
             this.panMain.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panMain.Location = new System.Drawing.Point(0, 300);

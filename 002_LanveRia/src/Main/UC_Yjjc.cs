@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ElvaRio;
 using GarvedexEntity;
 using SyreRen.Cert;
+using SyreRen.Common;
 using SyreRen.Form;
 using SyreRen.Reg;
 using SyreRen.USB;
@@ -22,6 +23,8 @@ namespace LanveRia.Main
         private bool running = false;
         private bool again = false;
         private Label[] labJgs;
+        // 驱动下载（插件列表），有则可一键修复
+        private List<ZhushouPlugEntity> lisQd = new List<ZhushouPlugEntity>();
 
         public UC_Yjjc()
         {
@@ -45,7 +48,18 @@ namespace LanveRia.Main
                 again = true;
                 return;
             }
+            if (currentState == ButtonState.Repair)
+            {
+                foreach (ZhushouPlugEntity plug in lisQd)
+                {
+                    BrowserHelper.OpenBrowserUrl(plug.url);
+                }
+                currentState = ButtonState.Retest;
+                btnJc.Text = "重新检测";
+                return;
+            }
             running = true;
+            lisQd.Clear();
             Program.configEntity.IsJc = true;
             btnJc.Enabled = false;
             btnJc.Text = "检测中...";
@@ -122,6 +136,11 @@ namespace LanveRia.Main
                 if (retCAEntity.code != "200")
                 {
                     SetJg(labQdJg, false, retCAEntity.msg);
+                    RetEntity<List<ZhushouPlugEntity>> retPlug = CacheApi.GetZhuShouPlugCacheList();
+                    if (retCAEntity.msg.EndsWith("未安装驱动") && retPlug != null && retPlug.code == "200")
+                    {
+                        lisQd = retPlug.data.Where(u => u.name.IndexOf("驱动") > -1).ToList();
+                    }
                 }
                 else
                 {
@@ -168,9 +187,8 @@ namespace LanveRia.Main
 
         private void EndTest()
         {
-            // No check has a repair in the code, so a finished run always offers a retest.
-            currentState = ButtonState.Retest;
-            btnJc.Text = "重新检测";
+            currentState = lisQd.Count > 0 ? ButtonState.Repair : ButtonState.Retest;
+            btnJc.Text = lisQd.Count > 0 ? "一键修复" : "重新检测";
             btnJc.Enabled = true;
             foreach (Label lab in labJgs)
             {

@@ -817,7 +817,7 @@ namespace LanveRia.Ywbl
             orderEntity.gmfDz = txtGmf_dwdz.Text.Trim();
             orderEntity.gmfDh = txtGmf_dwdh.Text.Trim();
             orderEntity.gmfYh = txtGmf_dwyh.Text.Trim();
-            orderEntity.gmfDh = txtGmf_dwzh.Text.Trim();
+            orderEntity.gmfZh = txtGmf_dwzh.Text.Trim();
             orderEntity.gmfDzyx = txtGmf_dzyx.Text.Trim();
             orderEntity.jbrCardType = "34_0";
             orderEntity.jbrCardNo = txtJbrZjhm.Text.Trim();
@@ -1033,7 +1033,7 @@ namespace LanveRia.Ywbl
             if (shForm.DialogResult == DialogResult.OK)
             {
                 picSqd.Tag = "2";
-                picSqd.Load(System.Windows.Forms.Application.StartupPath + "\\package\\sqd\\tmp.Png");
+                picSqd.Load(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "package", "sqd", "tmp.Png"));
             }
         }
 

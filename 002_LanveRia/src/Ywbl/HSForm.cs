@@ -1185,7 +1185,7 @@ namespace LanveRia.Ywbl
             }
         }
         /// <summary>
-        /// After an OK result, the rendered form is read from package\sqd\tmp.png and marked as
+        /// After an OK result, the rendered form is read from package\sqd\tmp.Png and marked as
         /// supplied.
         /// </summary>
         private void ShowForm(Form shForm)
@@ -1194,7 +1194,7 @@ namespace LanveRia.Ywbl
             if (shForm.DialogResult == DialogResult.OK)
             {
                 picSqd.Tag = "2";
-                picSqd.Load(Application.StartupPath + "\\package\\sqd\\tmp.png");
+                picSqd.Load(System.IO.Path.Combine(Application.StartupPath, "package", "sqd", "tmp.Png"));
             }
         }
 

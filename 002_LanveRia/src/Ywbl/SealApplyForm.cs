@@ -698,9 +698,9 @@ namespace LanveRia.Ywbl
                 // clicked twice.
                 this.btnKey.Visible = false;
                 // Order matters: GetPackageList fills the data that BindCb's year handler reads.
-                BindJbr();
                 GetPackageList();
                 BindCb();
+                BindJbr();
                 this.panJbr.BringToFront();
 
                 this.btnKey.Visible = true;

@@ -20,7 +20,7 @@ namespace ElvaRio
         /// </summary>
         public static RetEntity<IList<ItemEntity>> GetOtherCAItem(String type, String projectName, String token)
         {
-            return GetRet<IList<ItemEntity>>("/dev-api/jshr/item/otherCa?type=" + Q(type) + "&projectName=" + Q(projectName), "", "get", token, "GetOtherCAItem");
+            return ApiHelper.GetRet<IList<ItemEntity>>("/dev-api/jshr/item/otherCa?type=" + ApiHelper.Q(type) + "&projectName=" + ApiHelper.Q(projectName), "", "get", token, "GetOtherCAItem");
         }
 
         /// <summary>
@@ -28,12 +28,12 @@ namespace ElvaRio
         /// </summary>
         public static RetEntity<ItemEntity> GetZSItemBySerialNumber(String zhushouId, String certSerial, String token)
         {
-            return GetRet<ItemEntity>("/dev-api/jshr/item/zs/serial?zhushouId=" + Q(zhushouId) + "&serialNumber=" + Q(certSerial), "", "get", token, "GetZSItemBySerialNumber");
+            return ApiHelper.GetRet<ItemEntity>("/dev-api/jshr/item/zs/serial?zhushouId=" + ApiHelper.Q(zhushouId) + "&serialNumber=" + ApiHelper.Q(certSerial), "", "get", token, "GetZSItemBySerialNumber");
         }
 
         public static RetEntity<IList<ItemEntity>> GetZSItemListBySerialNumber(String zhushouId, String certSerial, String token)
         {
-            return GetRet<IList<ItemEntity>>("/dev-api/jshr/item/zs/serial/list?zhushouId=" + Q(zhushouId) + "&serialNumber=" + Q(certSerial), "", "get", token, "GetZSItemListBySerialNumber");
+            return ApiHelper.GetRet<IList<ItemEntity>>("/dev-api/jshr/item/zs/serial/list?zhushouId=" + ApiHelper.Q(zhushouId) + "&serialNumber=" + ApiHelper.Q(certSerial), "", "get", token, "GetZSItemListBySerialNumber");
         }
 
         /// <summary>
@@ -68,28 +68,6 @@ namespace ElvaRio
             {
                 FormHelper.ShowWarning(ex.Message, "项目获取");
             }
-        }
-
-        private static String Q(String v)
-        {
-            return Uri.EscapeDataString(v ?? "");
-        }
-
-        private static RetEntity<T> GetRet<T>(String apiUrl, String s, String m, String token, String method)
-        {
-            RetEntity<T> retEntity = new RetEntity<T>();
-            try
-            {
-                String retData = HttpWebHelper.GetReqData(apiUrl, s, m, token);
-                retEntity = JsonConvert.DeserializeObject<RetEntity<T>>(retData);
-            }
-            catch (Exception ex)
-            {
-                retEntity.code = "500";
-                retEntity.msg = ex.Message;
-                MyLogHelper.WriteLog("", ex.Message, method);
-            }
-            return retEntity;
         }
     }
 }

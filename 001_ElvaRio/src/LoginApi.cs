@@ -13,34 +13,17 @@ namespace ElvaRio
     {
         public static RetEntity<TokenEntity> TelLogin(String tel, String password, String uuid)
         {
-            return GetRet<TokenEntity>("/dev-api/auth/tel/login", JsonConvert.SerializeObject(new { phonenumber = tel, password, uuid }), "post", "", "TelLogin");
+            return ApiHelper.GetRet<TokenEntity>("/dev-api/auth/tel/login", JsonConvert.SerializeObject(new { phonenumber = tel, password, uuid }), "post", "", "TelLogin");
         }
 
         public static RetEntity<TokenEntity> TelCodeLogin(String tel, String smsCode, String uuid)
         {
-            return GetRet<TokenEntity>("/dev-api/auth/tel/code/login", JsonConvert.SerializeObject(new { phonenumber = tel, code = smsCode, uuid }), "post", "", "TelCodeLogin");
+            return ApiHelper.GetRet<TokenEntity>("/dev-api/auth/tel/code/login", JsonConvert.SerializeObject(new { phonenumber = tel, code = smsCode, uuid }), "post", "", "TelCodeLogin");
         }
 
         public static RetEntity<UserEntity> GetUserInfo(String tel, String token)
         {
-            return GetRet<UserEntity>("/dev-api/system/user/tel/" + tel, "", "get", token, "GetUserInfo");
-        }
-
-        private static RetEntity<T> GetRet<T>(String apiUrl, String s, String m, String token, String method)
-        {
-            RetEntity<T> retEntity = new RetEntity<T>();
-            try
-            {
-                String retData = HttpWebHelper.GetReqData(apiUrl, s, m, token);
-                retEntity = JsonConvert.DeserializeObject<RetEntity<T>>(retData);
-            }
-            catch (Exception ex)
-            {
-                retEntity.code = "500";
-                retEntity.msg = ex.Message;
-                MyLogHelper.WriteLog("", ex.Message, method);
-            }
-            return retEntity;
+            return ApiHelper.GetRet<UserEntity>("/dev-api/system/user/tel/" + tel, "", "get", token, "GetUserInfo");
         }
     }
 }

@@ -18,7 +18,7 @@ namespace ElvaRio
     {
         public static RetEntity<OrderEntity> AddOrder(OrderEntity orderEntity, String token)
         {
-            return GetRet<OrderEntity>("/dev-api/jshr/order", JsonConvert.SerializeObject(orderEntity), "post", token, "AddOrder");
+            return ApiHelper.GetRet<OrderEntity>("/dev-api/jshr/order", JsonConvert.SerializeObject(orderEntity), "post", token, "AddOrder");
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace ElvaRio
         /// </summary>
         public static RetEntity<object> CreateBar(String orderid, String token)
         {
-            return GetRet<object>("/dev-api/3td/pay/bar/" + orderid, "", "post", token, "CreateBar");
+            return ApiHelper.GetRet<object>("/dev-api/3td/pay/bar/" + orderid, "", "post", token, "CreateBar");
         }
 
         /// <summary>
@@ -34,27 +34,27 @@ namespace ElvaRio
         /// </summary>
         public static RetEntity<object> IsPay(String orderid, String token)
         {
-            return GetRet<object>("/dev-api/3td/pay/status/" + orderid, "", "get", token, "IsPay");
+            return ApiHelper.GetRet<object>("/dev-api/3td/pay/status/" + orderid, "", "get", token, "IsPay");
         }
 
         public static RetEntity<OrderEntity> GetOrderDetail(String orderid, String token)
         {
-            return GetRet<OrderEntity>("/dev-api/jshr/order/" + orderid, "", "get", token, "GetOrderDetail");
+            return ApiHelper.GetRet<OrderEntity>("/dev-api/jshr/order/" + orderid, "", "get", token, "GetOrderDetail");
         }
 
         public static RetEntity<object> UpdateOrder(OrderEntity orderEntity, String token)
         {
-            return GetRet<object>("/dev-api/jshr/order", JsonConvert.SerializeObject(orderEntity), "put", token, "UpdateOrder");
+            return ApiHelper.GetRet<object>("/dev-api/jshr/order", JsonConvert.SerializeObject(orderEntity), "put", token, "UpdateOrder");
         }
 
         public static RetEntity<object> UpdateOrderStatus(String orderid, String token)
         {
-            return GetRet<object>("/dev-api/jshr/order/status/" + orderid, "", "put", token, "UpdateOrderStatus");
+            return ApiHelper.GetRet<object>("/dev-api/jshr/order/status/" + orderid, "", "put", token, "UpdateOrderStatus");
         }
 
         public static RetEntity<object> UpdaetOrderYbsl(OrderEntity orderEntity, String token)
         {
-            return GetRet<object>("/dev-api/jshr/order/ybsl", JsonConvert.SerializeObject(orderEntity), "put", token, "UpdaetOrderYbsl");
+            return ApiHelper.GetRet<object>("/dev-api/jshr/order/ybsl", JsonConvert.SerializeObject(orderEntity), "put", token, "UpdaetOrderYbsl");
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace ElvaRio
                     orderFiles.Add(fileEntity);
                 }
                 fileEntity.filePath = retFile.data.FilePath;
-                RetEntity<object> retEntity = GetRet<object>("/dev-api/jshr/orderfile", JsonConvert.SerializeObject(fileEntity), "put", token, "UpdateOrderFj");
+                RetEntity<object> retEntity = ApiHelper.GetRet<object>("/dev-api/jshr/orderfile", JsonConvert.SerializeObject(fileEntity), "put", token, "UpdateOrderFj");
                 if (retEntity.code == "200")
                 {
                     PicHelper.LoadImg(imgPic, path);
@@ -110,7 +110,7 @@ namespace ElvaRio
         /// </summary>
         public static RetEntity<bool> ExsitHs(String oldkeyno, String token)
         {
-            return GetRet<bool>("/dev-api/jshr/order/exsitHs/" + oldkeyno, "", "get", token, "ExsitHs");
+            return ApiHelper.GetRet<bool>("/dev-api/jshr/order/exsitHs/" + oldkeyno, "", "get", token, "ExsitHs");
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace ElvaRio
         /// </summary>
         public static RetEntity<int> ExsitUnFinish(OrderEntity orderEntity, String token)
         {
-            return GetRet<int>("/dev-api/jshr/order/exsitUnFinish", JsonConvert.SerializeObject(orderEntity), "post", token, "ExsitUnFinish");
+            return ApiHelper.GetRet<int>("/dev-api/jshr/order/exsitUnFinish", JsonConvert.SerializeObject(orderEntity), "post", token, "ExsitUnFinish");
         }
 
         /// <summary>
@@ -126,18 +126,18 @@ namespace ElvaRio
         /// </summary>
         public static RetEntity<int> CheckSerialNo(String serialNumber, String token)
         {
-            return GetRet<int>("/dev-api/jshr/order/checkSerialNo/" + serialNumber, "", "get", token, "CheckSerialNo");
+            return ApiHelper.GetRet<int>("/dev-api/jshr/order/checkSerialNo/" + serialNumber, "", "get", token, "CheckSerialNo");
         }
 
         public static RetEntity<List<OrderEntity>> GetWebList(OrderParamEntity orderParam, String token)
         {
-            String apiUrl = "/dev-api/jshr/order/web/list?statusCode=" + Q(orderParam.statusCode) + "&pageSize=" + orderParam.pageSize + "&pageNum=1&cusname=" + Q(orderParam.cusname);
-            return GetRet<List<OrderEntity>>(apiUrl, "", "get", token, "GetWebList");
+            String apiUrl = "/dev-api/jshr/order/web/list?statusCode=" + ApiHelper.Q(orderParam.statusCode) + "&pageSize=" + orderParam.pageSize + "&pageNum=1&cusname=" + ApiHelper.Q(orderParam.cusname);
+            return ApiHelper.GetRet<List<OrderEntity>>(apiUrl, "", "get", token, "GetWebList");
         }
 
         public static RetEntity<List<YwEntity>> GetYwList(YwEntity ywEntity, String token)
         {
-            return GetRet<List<YwEntity>>("/dev-api/jshr/yw/list?orderId=" + Q(ywEntity.orderId), "", "get", token, "GetYwList");
+            return ApiHelper.GetRet<List<YwEntity>>("/dev-api/jshr/yw/list?orderId=" + ApiHelper.Q(ywEntity.orderId), "", "get", token, "GetYwList");
         }
 
         /// <summary>
@@ -148,28 +148,6 @@ namespace ElvaRio
             RetEntity<IList<DicEntity>> retEntity = DicApi.GetDicListByType("henrytech_ddzt", token);
             DicEntity entity = retEntity.code == "200" && retEntity.data != null ? retEntity.data.FirstOrDefault(u => u.DictValue == status) : null;
             return entity == null ? status : entity.DictLabel;
-        }
-
-        private static String Q(String v)
-        {
-            return Uri.EscapeDataString(v ?? "");
-        }
-
-        private static RetEntity<T> GetRet<T>(String apiUrl, String s, String m, String token, String method)
-        {
-            RetEntity<T> retEntity = new RetEntity<T>();
-            try
-            {
-                String retData = HttpWebHelper.GetReqData(apiUrl, s, m, token);
-                retEntity = JsonConvert.DeserializeObject<RetEntity<T>>(retData);
-            }
-            catch (Exception ex)
-            {
-                retEntity.code = "500";
-                retEntity.msg = ex.Message;
-                MyLogHelper.WriteLog("", ex.Message, method);
-            }
-            return retEntity;
         }
     }
 }

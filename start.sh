@@ -9,6 +9,6 @@ be=stubs/Backend/bin/Release/net48
 mono $be/Backend.exe 18080 $be/data &
 trap "kill $! 2>/dev/null" EXIT
 # the sample key's driver (its registry key, as the vendor's installer leaves it; Mono keeps the registry in files)
-mkdir -p /etc/mono/registry/LocalMachine/software/wow6432node/hsic/skf 2>/dev/null || mkdir -p ~/.mono/registry/LocalMachine/software/wow6432node/hsic/skf
+reg=${MONO_REGISTRY_PATH:-/etc/mono/registry}; mkdir -p "$reg/LocalMachine/software/wow6432node/hsic/skf" 2>/dev/null || mkdir -p ~/.mono/registry/LocalMachine/software/wow6432node/hsic/skf
 mkdir -p $bin/usbkey && rm -rf $bin/usbkey/sample && cp -r stubs/usbkey/sample $bin/usbkey/
 if [ -n "$DISPLAY" ]; then mono $bin/LanveRia.exe; else xvfb-run -a -s "-screen 0 1280x1024x24" mono $bin/LanveRia.exe; fi

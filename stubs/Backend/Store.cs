@@ -15,6 +15,14 @@ namespace Backend
         {
             Dir = Path.GetFullPath(dir);
             Directory.CreateDirectory(Path.Combine(Dir, "files"));
+            // the seed's pictures (blank placeholders)
+            string seedFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files");
+            foreach (string f in Directory.GetFiles(seedFiles, "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(Dir, "files", f.Substring(seedFiles.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                if (!File.Exists(to)) File.Copy(f, to);
+            }
             JObject seed = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json")));
             foreach (JProperty p in seed.Properties())
                 if (!File.Exists(F(p.Name)))

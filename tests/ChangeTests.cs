@@ -82,8 +82,8 @@ namespace LanveRia.Tests
             Jbr(f);
             Next(f, "btnJbr");
             Ui.Run(() => Ui.Find<TextBox>(f, "txtNew1").Text = Ui.Find<TextBox>(f, "txtNew2").Text = "江苏新名科技有限公司");
-            Upload(Ui.Find<PictureBox>(f, "picSqd"));
-            Upload(Ui.Find<PictureBox>(f, "picYyzz"));
+            Ui.Upload(Ui.Find<PictureBox>(f, "picSqd"), Picture);
+            Ui.Upload(Ui.Find<PictureBox>(f, "picYyzz"), Picture);
             Next(f, "btnFp");
             Next(f, "btnOrder");
             OrderEntity o = Pay(f, "41");
@@ -101,7 +101,7 @@ namespace LanveRia.Tests
             Jbr(f);
             Next(f, "btnJbr");
             Assert.False(Ui.Run(() => Ui.Find<TextBox>(f, "txtNew1").Enabled));
-            Upload(Ui.Find<PictureBox>(f, "picSqd"));
+            Ui.Upload(Ui.Find<PictureBox>(f, "picSqd"), Picture);
             Next(f, "btnFp");
             Next(f, "btnOrder");
             OrderEntity o = Unpaid(f, "42");
@@ -119,7 +119,7 @@ namespace LanveRia.Tests
             Next(f, "btnKey");
             Jbr(f);
             Next(f, "btnJbr");
-            Upload(Ui.Find<PictureBox>(f, "picSqd"));
+            Ui.Upload(Ui.Find<PictureBox>(f, "picSqd"), Picture);
             Next(f, "btnFp");
             Next(f, "btnOrder");
             OrderEntity o = Unpaid(f, "12");
@@ -144,8 +144,8 @@ namespace LanveRia.Tests
             Jbr(f);
             Ui.Run(() => Ui.Find<TextBox>(f, "txtSendAddres").Text = "南京市鼓楼区测试路9号");
             Next(f, "btnJbr");
-            Upload(Ui.Find<PictureBox>(f, "picYyzz"));
-            Upload(Ui.Find<PictureBox>(f, "picSqd"));
+            Ui.Upload(Ui.Find<PictureBox>(f, "picYyzz"), Picture);
+            Ui.Upload(Ui.Find<PictureBox>(f, "picSqd"), Picture);
             Next(f, "btnFp");
             Next(f, "btnOrder");
             OrderEntity o = Unpaid(f, "01");
@@ -179,7 +179,7 @@ namespace LanveRia.Tests
             Next(f, "btnKey");
             Jbr(f);
             Ui.Run(() => Ui.Find<TextBox>(f, "txtBz").Text = "锁丢失");
-            Upload(Ui.Find<PictureBox>(f, "picSqd"));
+            Ui.Upload(Ui.Find<PictureBox>(f, "picSqd"), Picture);
             Next(f, "btnJbr");
             Next(f, "btnOrder");
             Next(f, "btnClose");
@@ -249,7 +249,7 @@ namespace LanveRia.Tests
             BgEditForm f = Wait<BgEditForm>();
             Label reason = Ui.Find<Label>(f, "labReason");
             Assert.True(Ui.WaitFor(() => reason.Text == "申请单未盖章"));
-            Upload(Ui.Find<PictureBox>(f, "picFj01"));
+            Ui.Upload(Ui.Find<PictureBox>(f, "picFj01"), Picture);
             Ui.ClearBoxes();
             Ui.Click(Ui.Find<Button>(f, "btnSave"));
             Assert.True(Ui.WaitFor(() => Ui.Form<BgEditForm>() == null));
@@ -349,20 +349,10 @@ namespace LanveRia.Tests
             foreach (string n in new[] { "1", "2" })
             {
                 PictureBox b = Ui.Find<PictureBox>(f, "btnJbrSfz" + n);
-                if (Ui.Run(() => b.Visible)) Upload(b);
+                if (Ui.Run(() => b.Visible)) Ui.Upload(b, Picture);
             }
         }
 
-        /// <summary>Clicks the upload control and, in the file dialog, types the picture's path and presses Open.</summary>
-        static void Upload(Control c)
-        {
-            Ui.Click(c);
-            Form d = null;
-            Assert.True(Ui.WaitFor(() => (d = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.GetType().Name == "DialogForm")) != null));
-            Ui.Run(() => d.Controls.OfType<ComboBox>().First(u => u.DropDownStyle == ComboBoxStyle.DropDown).Text = Picture);
-            Ui.Click(Ui.Run(() => d.Controls.OfType<Button>().First(u => u.Text == "Open")));
-            Assert.True(Ui.WaitFor(() => c.Visible && !Application.OpenForms.Cast<Form>().Contains(d)));
-        }
 
         /// <summary>The 换锁 wizard from the key page to its payment page.</summary>
         static OrderEntity Replace(HSForm f, string type)

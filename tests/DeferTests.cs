@@ -171,7 +171,7 @@ namespace LanveRia.Tests
             DeferApplyEditForm f = Open<DeferApplyEditForm>(o, "查看原因");
             Label reason = Ui.Find<Label>(f, "labReason");
             Assert.True(Ui.WaitFor(() => reason.Text == "申请单未盖章"));
-            Upload(Ui.Find<PictureBox>(f, "picFj01"));
+            Ui.Upload(Ui.Find<PictureBox>(f, "picFj01"), Picture);
             Ui.ClearBoxes();
             Ui.Click(Ui.Find<Button>(f, "btnSave"));
             Assert.True(Ui.WaitFor(() => Ui.Form<DeferApplyEditForm>() == null));
@@ -283,20 +283,9 @@ namespace LanveRia.Tests
                 PictureBox b = Ui.Find<PictureBox>(f, "btnJbrSfz" + n);
                 if (!Ui.Run(() => b.Visible)) continue;
                 Ui.ClearBoxes();
-                Upload(b);
+                Ui.Upload(b, Picture);
                 Assert.Equal(n == "1" ? new[] { Ocr } : new string[0], Ui.Boxes);
             }
-        }
-
-        /// <summary>Clicks the upload control and, in the file dialog, types the picture's path and presses Open.</summary>
-        static void Upload(Control c)
-        {
-            Ui.Click(c);
-            Form d = null;
-            Assert.True(Ui.WaitFor(() => (d = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.GetType().Name == "DialogForm")) != null));
-            Ui.Run(() => d.Controls.OfType<ComboBox>().First(u => u.DropDownStyle == ComboBoxStyle.DropDown).Text = Picture);
-            Ui.Click(Ui.Run(() => d.Controls.OfType<Button>().First(u => u.Text == "Open")));
-            Assert.True(Ui.WaitFor(() => c.Visible && !Application.OpenForms.Cast<Form>().Contains(d)));
         }
 
         /// <summary>生成申请单: SqdForm draws the application form, which becomes the form's upload.</summary>

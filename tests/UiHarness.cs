@@ -9,6 +9,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using Xunit;
 
 namespace LanveRia.Tests
 {
@@ -171,7 +172,7 @@ namespace LanveRia.Tests
         /// Clicks c as a user would (it must be visible and enabled). Returns when the click handler has finished or
         /// has opened a new form (a modal dialog); rethrows what the handler threw.
         /// </summary>
-        public static void Click(Control c)
+        public static ManualResetEventSlim Click(Control c)
         {
             Form[] before = Run(() =>
             {
@@ -189,6 +190,19 @@ namespace LanveRia.Tests
             }));
             WaitFor(() => done.IsSet || Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible && f.GetType().Name != "MessageBoxForm"), 120000);
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return done;
+        }
+
+        /// <summary>Clicks the upload control and, in the file dialog, types the picture's path and presses Open.</summary>
+        public static void Upload(Control c, string picture)
+        {
+            ManualResetEventSlim handled = Click(c);
+            Form d = null;
+            Assert.True(WaitFor(() => (d = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.GetType().Name == "DialogForm")) != null));
+            Run(() => d.Controls.OfType<ComboBox>().First(u => u.DropDownStyle == ComboBoxStyle.DropDown).Text = picture);
+            Click(Run(() => d.Controls.OfType<Button>().First(u => u.Text == "Open")));
+            // the click handler goes on after the dialog: wait until it has ended
+            Assert.True(WaitFor(() => handled.IsSet && c.Visible && !Application.OpenForms.Cast<Form>().Contains(d)));
         }
 
         /// <summary>Plugs the key folder in (relative paths from the test folder).</summary>

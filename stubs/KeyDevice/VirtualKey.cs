@@ -79,18 +79,6 @@ namespace KeyDevice
             return list;
         }
 
-        /// <summary>Usage (32/16) of a certificate of this key, by serial number; 0 when not found.</summary>
-        public int UsageOf(X509Certificate2 cert)
-        {
-            foreach (KeyCert c in certs)
-            {
-                string path = Path.Combine(Folder, c.file);
-                if (!File.Exists(path)) continue;
-                X509Certificate2 x = new X509Certificate2(path, c.password ?? "");
-                if (x.SerialNumber == cert.SerialNumber) return c.usage;
-            }
-            return 0;
-        }
 
         public void Save()
         {

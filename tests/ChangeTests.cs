@@ -58,7 +58,7 @@ namespace LanveRia.Tests
             Ui.Click(Btn("btnBG"));
             Assert.Equal(new[] { "请先登录，再进行业务办理！" }, Ui.Boxes);
             Ui.Login();
-            Wait<ChooseBgForm>();
+            Ui.Wait<ChooseBgForm>();
         }
 
         [Fact]
@@ -115,7 +115,7 @@ namespace LanveRia.Tests
             Ui.Click(Ui.Find<Button>(c, "btnBGGz"));
             Assert.Contains("副锁无法变更签章", Ui.Boxes);
             Ui.Click(Ui.Find<Button>(c, "btnJZ"));
-            SealApplyForm f = Wait<SealApplyForm>();
+            SealApplyForm f = Ui.Wait<SealApplyForm>();
             Next(f, "btnKey");
             Jbr(f);
             Next(f, "btnJbr");
@@ -157,7 +157,7 @@ namespace LanveRia.Tests
         {
             ChooseBgForm c = Chooser(Key("oldkey", "{pid:'C002',keyNo:'HD2026000007',seal:{serial:'HD2026000007'}}"));
             Ui.Click(Ui.Find<Button>(c, "btnBGMc"));
-            HSForm f = Wait<HSForm>();
+            HSForm f = Ui.Wait<HSForm>();
             Ui.Run(() => Ui.Find<TextBox>(f, "txtNewName").Text = Ui.Find<TextBox>(f, "txtNewName2").Text = "江苏新名科技有限公司");
             Assert.Equal("江苏新名科技有限公司", Replace(f, "51").cusname);
             Dispose();
@@ -214,7 +214,7 @@ namespace LanveRia.Tests
         public void NewCertificateOpensTheChosenItemsAddress()
         {
             Ui.Click(Btn("btnNew"));
-            NewForm f = Wait<NewForm>();
+            NewForm f = Ui.Wait<NewForm>();
             Ui.Run(() => Ui.Find<ComboBox>(f, "cbItem").SelectedValue = "12");
             string opened = Browser("sqggzy.portal.example");
             Ui.Click(Ui.Find<Button>(f, "btnOk"));
@@ -235,18 +235,7 @@ namespace LanveRia.Tests
             }, token).data;
             new WebClient { Encoding = Encoding.UTF8 }.UploadString(BackendFixture.Url + "/_test/review/" + o.orderid, "{status:'3',refResone:'申请单未盖章'}");
             Ui.Click(Ui.Find<PictureBox>(Ui.Main, "picYwbl"));
-            DataGridView dgv = Ui.Find<DataGridView>(Ui.Main.uC_Ywbl, "dgv");
-            DataGridViewRow row = null;
-            Assert.True(Ui.WaitFor(() => (row = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((OrderEntity)r.Tag).orderid == o.orderid)) != null));
-            Assert.Equal("查看原因", Ui.Run(() => row.Cells[4].Value));
-            // the mouse pressed and released on the cell
-            Ui.Main.BeginInvoke(new Action(() =>
-            {
-                Rectangle r = dgv.GetCellDisplayRectangle(4, dgv.Rows.Cast<DataGridViewRow>().First(u => ((OrderEntity)u.Tag).orderid == o.orderid).Index, false);
-                foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
-            }));
-            BgEditForm f = Wait<BgEditForm>();
+            BgEditForm f = Ui.OpenFromList<BgEditForm>(o.orderid, "查看原因");
             Label reason = Ui.Find<Label>(f, "labReason");
             Assert.True(Ui.WaitFor(() => reason.Text == "申请单未盖章"));
             Ui.Upload(Ui.Find<PictureBox>(f, "picFj01"), Picture);
@@ -286,7 +275,7 @@ namespace LanveRia.Tests
             Ui.Login();
             Ui.ClearBoxes();
             Ui.Click(Btn(button));
-            return Wait<T>();
+            return Ui.Wait<T>();
         }
 
         static ChooseBgForm Chooser(string key)
@@ -297,14 +286,7 @@ namespace LanveRia.Tests
         static T Choose<T>(string key, string button) where T : Form
         {
             Ui.Click(Ui.Find<Button>(Chooser(key), button));
-            return Wait<T>();
-        }
-
-        static T Wait<T>() where T : Form
-        {
-            T f = null;
-            Assert.True(Ui.WaitFor(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault()) != null && f.Visible), typeof(T).Name + " | " + string.Join(" | ", Ui.Boxes));
-            return f;
+            return Ui.Wait<T>();
         }
 
         /// <summary>A copy of the sample key with key.json changed.</summary>
@@ -353,7 +335,6 @@ namespace LanveRia.Tests
             }
         }
 
-
         /// <summary>The 换锁 wizard from the key page to its payment page.</summary>
         static OrderEntity Replace(HSForm f, string type)
         {
@@ -364,7 +345,7 @@ namespace LanveRia.Tests
             Ui.Run(() => Ui.Find<TextBox>(f, "txtSendAddres").Text = "南京市鼓楼区测试路9号");
             Next(f, "btnJbr");
             Ui.Click(Ui.Find<Label>(f, "labSqd"));
-            Ui.Click(Ui.Find<Button>(Wait<SqdForm>(), "btnOk"));
+            Ui.Click(Ui.Find<Button>(Ui.Wait<SqdForm>(), "btnOk"));
             PictureBox sqd = Ui.Find<PictureBox>(f, "picSqd");
             Assert.True(Ui.WaitFor(() => sqd.Image.Width == 794), string.Join(" | ", Ui.Boxes));
             Next(f, "btnFp");

@@ -52,7 +52,7 @@ namespace LanveRia.Tests
             Assert.Equal(new[] { Login }, Ui.Boxes);
             Assert.True(Ui.Run(() => Front(Ui.Main.uC_Center.Parent)));
             Ui.Login();
-            Wait<DeferForm>();
+            Ui.Wait<DeferForm>();
         }
 
         [Theory]
@@ -168,7 +168,7 @@ namespace LanveRia.Tests
         public void RejectedApplicationIsCorrectedAndResubmitted()
         {
             OrderEntity o = Reviewed("1303", "{status:'3',refResone:'申请单未盖章'}");
-            DeferApplyEditForm f = Open<DeferApplyEditForm>(o, "查看原因");
+            DeferApplyEditForm f = Ui.OpenFromList<DeferApplyEditForm>(o.orderid, "查看原因");
             Label reason = Ui.Find<Label>(f, "labReason");
             Assert.True(Ui.WaitFor(() => reason.Text == "申请单未盖章"));
             Ui.Upload(Ui.Find<PictureBox>(f, "picFj01"), Picture);
@@ -187,7 +187,7 @@ namespace LanveRia.Tests
         {
             OrderEntity o = Reviewed(package, "{status:'5'}");
             Ui.ClearBoxes();
-            Open<DeferApplyBlForm>(o, "办理");
+            Ui.OpenFromList<DeferApplyBlForm>(o.orderid, "办理");
             Assert.True(Ui.WaitFor(() => Ui.Form<DeferApplyBlForm>() == null, 60000));
             Assert.Equal(new[] { message }, Ui.Boxes);
             Assert.Equal(status, Detail(o).status);
@@ -239,7 +239,7 @@ namespace LanveRia.Tests
             Use(key);
             Ui.ClearBoxes();
             Ui.Click(Btn("btnDefer"));
-            return Wait<T>();
+            return Ui.Wait<T>();
         }
 
         static void Refused(string key, DialogResult answer, string message)
@@ -251,13 +251,6 @@ namespace LanveRia.Tests
             Assert.True(Ui.WaitFor(() => Ui.Boxes.Contains(message) && Btn("btnDefer").Visible));
             Assert.Equal(new[] { message }, Ui.Boxes);
             Assert.False(Ui.Run(() => Application.OpenForms.Cast<Form>().Any(u => u.GetType().Namespace == "LanveRia.Ywbl")));
-        }
-
-        static T Wait<T>() where T : Form
-        {
-            T f = null;
-            Assert.True(Ui.WaitFor(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault()) != null), typeof(T).Name + " | " + string.Join(" | ", Ui.Boxes));
-            return f;
         }
 
         /// <summary>Clicks the button once the wizard page holding it is in front.</summary>
@@ -292,7 +285,7 @@ namespace LanveRia.Tests
         static void Sqd(Form f)
         {
             Ui.Click(Ui.Find<Label>(f, "labSqd"));
-            Button ok = Ui.Find<Button>(Wait<SqdForm>(), "btnOk");
+            Button ok = Ui.Find<Button>(Ui.Wait<SqdForm>(), "btnOk");
             Assert.True(Ui.WaitFor(() => ok.Visible));
             Ui.Click(ok);
             Assert.True(Ui.WaitFor(() => "2".Equals(Ui.Find<PictureBox>(f, "picSqd").Tag) && Ui.Find<PictureBox>(f, "picSqd").Image != null), string.Join(" | ", Ui.Boxes));
@@ -343,22 +336,6 @@ namespace LanveRia.Tests
         static DataGridViewRow Row(OrderEntity o)
         {
             return Ui.Find<DataGridView>(Ui.Main.uC_Ywbl, "dgv").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((OrderEntity)r.Tag).orderid == o.orderid);
-        }
-
-        /// <summary>Clicks the row's 操作 cell (cz) and waits for the form it opens.</summary>
-        static T Open<T>(OrderEntity o, string cz) where T : Form
-        {
-            DataGridView dgv = Ui.Find<DataGridView>(Ui.Main.uC_Ywbl, "dgv");
-            DataGridViewRow row = null;
-            Assert.True(Ui.WaitFor(() => (row = Row(o)) != null && cz.Equals(row.Cells[4].Value)));
-            // the mouse pressed and released on the middle of the cell
-            Ui.Main.BeginInvoke(new Action(() =>
-            {
-                Rectangle r = dgv.GetCellDisplayRectangle(4, row.Index, false);
-                foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
-            }));
-            return Wait<T>();
         }
     }
 }

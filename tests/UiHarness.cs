@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -8,6 +9,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using GarvedexEntity;
 using Microsoft.Win32;
 using Xunit;
 
@@ -166,6 +168,29 @@ namespace LanveRia.Tests
         public static T Form<T>() where T : Form
         {
             return Run(() => Application.OpenForms.OfType<T>().FirstOrDefault());
+        }
+
+        /// <summary>Waits for the form of type T to be shown.</summary>
+        public static T Wait<T>() where T : Form
+        {
+            T f = null;
+            Assert.True(WaitFor(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault()) != null && f.Visible), typeof(T).Name + " | " + string.Join(" | ", Boxes));
+            return f;
+        }
+
+        /// <summary>Presses and releases the mouse on the middle of the 操作 cell (cz) of the order's row in 业务办理; returns the form it opens.</summary>
+        public static T OpenFromList<T>(string orderid, string cz) where T : Form
+        {
+            DataGridView dgv = Find<DataGridView>(Main.uC_Ywbl, "dgv");
+            DataGridViewRow row = null;
+            Assert.True(WaitFor(() => (row = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((OrderEntity)r.Tag).orderid == orderid)) != null && cz.Equals(row.Cells[4].Value)));
+            Main.BeginInvoke(new Action(() =>
+            {
+                Rectangle r = dgv.GetCellDisplayRectangle(4, row.Index, false);
+                foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
+            }));
+            return Wait<T>();
         }
 
         /// <summary>

@@ -6,29 +6,8 @@ using ZaldaTo;
 namespace LanveRia.Tests
 {
     [Collection("UsbKey")]
-    public class ZaldaToTests : IDisposable
+    public class ZaldaToTests : KeyFolderTest
     {
-        private readonly string root = Path.Combine(Path.GetTempPath(), "usbkey-" + Guid.NewGuid().ToString("N"));
-
-        public ZaldaToTests()
-        {
-            Directory.CreateDirectory(root);
-            Environment.SetEnvironmentVariable("LANVERIA_USBKEY", root);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("LANVERIA_USBKEY", null);
-            Directory.Delete(root, true);
-        }
-
-        private void Plug(string name)
-        {
-            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "keys", name);
-            Directory.CreateDirectory(Path.Combine(root, name));
-            foreach (string f in Directory.GetFiles(src)) File.Copy(f, Path.Combine(root, name, Path.GetFileName(f)));
-        }
-
         [Fact]
         public void CertInfoReadsSubject()
         {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using GarvedexEntity;
 using Newtonsoft.Json;
 using SyreRen.Form;
-using SyreRen.Http;
-using SyreRen.Log;
 
 namespace ElvaRio
 {

@@ -1,8 +1,6 @@
 using System;
 using GarvedexEntity;
 using Newtonsoft.Json;
-using SyreRen.Http;
-using SyreRen.Log;
 
 namespace ElvaRio
 {

@@ -6,8 +6,6 @@ using GarvedexEntity;
 using Newtonsoft.Json;
 using SyreRen.File;
 using SyreRen.Form;
-using SyreRen.Http;
-using SyreRen.Log;
 
 namespace ElvaRio
 {

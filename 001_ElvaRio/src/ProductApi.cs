@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using GarvedexEntity;
 using Newtonsoft.Json;
-using SyreRen.Http;
-using SyreRen.Log;
 
 namespace ElvaRio
 {

@@ -77,18 +77,23 @@ namespace SyreRen.ShareSun
         /// </summary>
         public static RetEntity<object> Apply(XsSealEntity m)
         {
+            return SendSeal("/seal/apply", m, "Apply");
+        }
+
+        internal static RetEntity<object> SendSeal(string path, XsSealEntity m, string method)
+        {
             RetEntity<object> retEntity = new RetEntity<object>();
             try
             {
-                string result = Post("/seal/apply", JsonConvert.SerializeObject(m));
-                MyLogHelper.WriteLog("", result, "Apply");
+                string result = Post(path, JsonConvert.SerializeObject(m));
+                MyLogHelper.WriteLog("", result, method);
                 retEntity = JsonConvert.DeserializeObject<RetEntity<object>>(result);
             }
             catch (Exception ex)
             {
                 retEntity.code = "500";
                 retEntity.msg = ex.Message;
-                MyLogHelper.WriteLog("", ex.Message, "Apply");
+                MyLogHelper.WriteLog("", ex.Message, method);
             }
             return retEntity;
         }

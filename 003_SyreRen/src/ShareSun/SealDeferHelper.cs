@@ -1,6 +1,5 @@
 using System;
 using GarvedexEntity;
-using Newtonsoft.Json;
 using SyreRen.Common;
 using SyreRen.Log;
 
@@ -13,20 +12,7 @@ namespace SyreRen.ShareSun
         /// </summary>
         public static RetEntity<object> Defer(XsSealEntity m)
         {
-            RetEntity<object> retEntity = new RetEntity<object>();
-            try
-            {
-                string result = SealApplyHelper.Post("/seal/defer", JsonConvert.SerializeObject(m));
-                MyLogHelper.WriteLog("", result, "Defer");
-                retEntity = JsonConvert.DeserializeObject<RetEntity<object>>(result);
-            }
-            catch (Exception ex)
-            {
-                retEntity.code = "500";
-                retEntity.msg = ex.Message;
-                MyLogHelper.WriteLog("", ex.Message, "Defer");
-            }
-            return retEntity;
+            return SealApplyHelper.SendSeal("/seal/defer", m, "Defer");
         }
 
         /// <summary>

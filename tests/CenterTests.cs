@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -84,6 +85,32 @@ namespace LanveRia.Tests
             Assert.Equal("", Program.ClickBtnName);
             Assert.Equal(new[] { "1", "张三", "江苏省南京市玄武区中山路1号" }, new[] { Program.configEntity.UserID, Program.configEntity.UserName, Program.configEntity.userEntity.userAddress.address });
             Assert.Contains(Program.configEntity.Access_Token, File.ReadAllText(Cache));
+        }
+
+        [Fact]
+        public void NewerVersionDropsTheSessionAndStartsTheUpdater()
+        {
+            LoggedOut();
+            string zhushou = BackendFixture.Url + "/_test/zhushou/" + Program.configEntity.APP_ID;
+            new WebClient().UploadString(zhushou, "{isUpdate:'1',version:'9.9.9'}");
+            try
+            {
+                Ui.Run(() => { C<TextBox>("txtTel").Text = Tel; C<TextBox>("txtPass").Text = "123456"; });
+                Ui.ClearBoxes();
+                Ui.Click(C<Button>("btnLogin"));
+                Process[] updater = null;
+                Assert.True(Ui.WaitFor(() => (updater = Ui.Started("GarvedexUpdate.exe")).Length == 1, 10000));
+                updater[0].Kill();
+                // then FindWindow (user32) fails under Mono into the warning
+                Assert.True(Ui.WaitFor(() => Ui.Boxes.Count == 1));
+                Assert.Equal("", Program.configEntity.Access_Token);
+                Assert.True(Front("panLogin"));
+                Assert.False(File.Exists(Cache));
+            }
+            finally
+            {
+                new WebClient().UploadString(zhushou, "{isUpdate:'0'}");
+            }
         }
 
         [Fact]

@@ -120,10 +120,11 @@ namespace LanveRia.Tests
             Jbr(f);
             Next(f, "btnJbr");
             Ui.Upload(Ui.Find<PictureBox>(f, "picSqd"), Picture);
+            Ui.Run(() => { Ui.Find<TextBox>(f, "txtGmf_dwdh").Text = "025-2"; Ui.Find<TextBox>(f, "txtGmf_dwzh").Text = "6223"; });
             Next(f, "btnFp");
             Next(f, "btnOrder");
             OrderEntity o = Unpaid(f, "12");
-            Assert.Equal(new[] { "3", "300.00", "HD2026000001" }, new[] { o.year, o.jine, o.oldkeyno });
+            Assert.Equal(new[] { "3", "300.00", "HD2026000001", "025-2", "6223" }, new[] { o.year, o.jine, o.oldkeyno, o.gmfDh, o.gmfZh });
         }
 
         [Fact]

@@ -22,6 +22,8 @@ namespace LanveRia.Tests
     public class DeferTests : IDisposable
     {
         const string Sample = "data/keys/sample";
+        // 2048 bits, OU jshr, expired: the CA reports its certificate not active
+        const string Expired = "data/keys/expired";
         const string Login = "请先登录，再进行业务办理！";
         const string Ocr = "请手动录入相关信息，报错原因：识别服务暂不可用，请手动填写";
         const string P10 = "CFCA控件cry安装异常，请关闭当前应用，重新安装，或联系客服处理，客服QQ：800000000！";
@@ -109,22 +111,11 @@ namespace LanveRia.Tests
         [Fact]
         public void ApplicationWithTheGeneratedFormIsOrderedAndPaid()
         {
-            DeferApplyForm f = Start<DeferApplyForm>("data/keys/rsa1024");
-            Item(f);
-            Next(f, "btnKey");
-            Jbr(f);
-            Next(f, "btnJbr");
-            Ui.Run(() => Ui.Find<TextBox>(f, "txtGmf_dwdh").Text = "025-1");
-            Ui.Run(() => Ui.Find<TextBox>(f, "txtGmf_dwzh").Text = "6222");
-            Sqd(f);
-            Next(f, "btnFp");
-            Next(f, "btnOrder");
-            OrderEntity o = Unpaid(f, "31");
-            Assert.Equal(new[] { "1", "025-1", "6222", "1303" }, new[] { o.oldcspname, o.gmfDh, o.gmfZh, o.packageid });
+            OrderEntity o = Applied("data/keys/rsa1024", "31");
+            Assert.Equal(new[] { "1", "025-1", "6222", "1303", "1_22" }, new[] { o.oldcspname, o.gmfDh, o.gmfZh, o.packageid, o.rylx });
             Assert.Equal(new[] { "01", "05", "06", "21", "22" }, o.orderFiles.Select(u => u.fileType));
-            Pay(o);
-            Next(f, "btnClose");
-            Assert.True(Ui.WaitFor(() => "已支付待启动".Equals(Row(o)?.Cells[3].Value)));
+            // the invoice title typed for the order is kept for the user's company
+            Assert.True(Ui.WaitFor(() => o.gmfMc == FpApi.GetFpInfoBySubstanceId(Program.configEntity.UserID, Program.configEntity.Access_Token).data?.fpName));
         }
 
         [Fact]
@@ -167,7 +158,7 @@ namespace LanveRia.Tests
         [Fact]
         public void RejectedApplicationIsCorrectedAndResubmitted()
         {
-            OrderEntity o = Reviewed("1303", "{status:'3',refResone:'申请单未盖章'}");
+            OrderEntity o = Reviewed("{status:'3',refResone:'申请单未盖章'}");
             DeferApplyEditForm f = Ui.OpenFromList<DeferApplyEditForm>(o.orderid, "查看原因");
             Label reason = Ui.Find<Label>(f, "labReason");
             Assert.True(Ui.WaitFor(() => reason.Text == "申请单未盖章"));
@@ -180,12 +171,14 @@ namespace LanveRia.Tests
             Assert.NotEqual(o.orderFiles[0].filePath, Detail(o).orderFiles.First(u => u.fileType == "01").filePath);
         }
 
+        /// <summary>The seal extended (31), or, with the seal project renamed (LisBg), a new seal applied for (35).</summary>
         [Theory]
-        [InlineData("1303", P10, "5")]
-        [InlineData("1203", "延期成功，请把CA锁拔下来重插", "10")]
-        public void ApprovedApplicationIsDoneOnTheKeyAsFarAsItCan(string package, string message, string status)
+        [InlineData("{status:'5'}", false, P10, "5")]
+        [InlineData("{status:'5',packageid:'1203'}", false, "延期成功，请把CA锁拔下来重插", "10")]
+        [InlineData("{status:'5',packageid:'1203'}", true, "延期成功，请把CA锁拔下来重插", "10")]
+        public void ApprovedApplicationIsDoneOnTheKeyAsFarAsItCan(string review, bool renamed, string message, string status)
         {
-            OrderEntity o = Reviewed(package, "{status:'5'}");
+            OrderEntity o = Reviewed(review, renamed);
             Ui.ClearBoxes();
             Ui.OpenFromList<DeferApplyBlForm>(o.orderid, "办理");
             Assert.True(Ui.WaitFor(() => Ui.Form<DeferApplyBlForm>() == null, 60000));
@@ -291,6 +284,33 @@ namespace LanveRia.Tests
             Assert.True(Ui.WaitFor(() => "2".Equals(Ui.Find<PictureBox>(f, "picSqd").Tag) && Ui.Find<PictureBox>(f, "picSqd").Image != null), string.Join(" | ", Ui.Boxes));
         }
 
+        /// <summary>
+        /// CA延期 through DeferApplyForm with the generated application form and an invoice with a typed title, paid; closing
+        /// it reloads the business list.
+        /// </summary>
+        static OrderEntity Applied(string key, string type)
+        {
+            DeferApplyForm f = Start<DeferApplyForm>(key);
+            Item(f);
+            Next(f, "btnKey");
+            Jbr(f);
+            Next(f, "btnJbr");
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(f, "txtGmf_mc").Text = "发票抬头" + Environment.TickCount;
+                Ui.Find<TextBox>(f, "txtGmf_dwdh").Text = "025-1";
+                Ui.Find<TextBox>(f, "txtGmf_dwzh").Text = "6222";
+            });
+            Sqd(f);
+            Next(f, "btnFp");
+            Next(f, "btnOrder");
+            OrderEntity o = Unpaid(f, type);
+            Pay(o);
+            Next(f, "btnClose");
+            Assert.True(Ui.WaitFor(() => "已支付待启动".Equals(Row(o)?.Cells[3].Value)));
+            return o;
+        }
+
         /// <summary>The payment page shows the new order's code; the order (newest of its type in the stand-in's store) waits for payment.</summary>
         static OrderEntity Unpaid(Form f, string type)
         {
@@ -317,17 +337,20 @@ namespace LanveRia.Tests
             return OrderApi.AddOrder(o, Program.configEntity.Access_Token).data;
         }
 
-        /// <summary>A paid deferral application of the sample key, reviewed by the service's staff (the stand-in's test call).</summary>
-        static OrderEntity Reviewed(string package, string review)
+        /// <summary>A paid deferral application from DeferApplyForm, reviewed by the service's staff (the stand-in's test call).</summary>
+        static OrderEntity Reviewed(string review, bool renamed = false)
         {
-            Use(Sample);
-            string token = Program.configEntity.Access_Token;
-            OrderEntity o = Add(new OrderEntity
+            OrderEntity o;
+            Use(Expired);
+            if (renamed) Ui.Run(() => Program.configEntity.LisBg.Add(new BgSealEntity { oldname = "江苏测试项目", newname = "江苏测试项目二期" }));
+            try
             {
-                ordertype = "31", status = "4", custype = "01", cuszjlx = "38_N", cuszjhm = "91320000MA1TEST01X", oldcetno = Serial(), oldkeyno = "HD2026000001", olddate = "2027-02-28",
-                itemid = "9", packageid = package, year = "1", freemonth = "0", num = "1", needfp = "2", rylx = "1_22", jbrName = "张三", jbrEmail = "zhangsan@example.com",
-                orderFiles = new List<OrderFileEntity> { new OrderFileEntity { fileType = "01", filePath = FileApi.UpLoad(Picture, token).data.FilePath } }
-            });
+                o = Applied(Expired, renamed ? "35" : "31");
+            }
+            finally
+            {
+                Ui.Run(() => Program.configEntity.LisBg.Clear());
+            }
             new WebClient { Encoding = Encoding.UTF8 }.UploadString(BackendFixture.Url + "/_test/review/" + o.orderid, review);
             Ui.Click(Ui.Find<PictureBox>(Ui.Main, "picYwbl"));
             return o;

@@ -179,8 +179,10 @@ namespace LanveRia.Tests
             Assert.False(string.IsNullOrEmpty(ret.data.SignatureCert));
             Assert.Equal(ret.data.SerialNo, OrderApi.GetYwList(new YwEntity { orderId = order.orderid }, token).data.Single().serialno);
             Assert.Equal("订单不存在", CFCAApi.DownloadCert(cert, "nope", "101", ywid, token).msg);
-            RetEntity<List<CFCAEntity>> query = CFCAApi.QueryCert(new CFCAEntity { SerialNo = "2000000001" });
-            Assert.Equal("4", query.data.Single().CertStatus);
+            // the CA's record of what it issued; a serial it never issued is refused
+            CFCAEntity issued = CFCAApi.QueryCert(new CFCAEntity { SerialNo = ret.data.SerialNo }).data.Single();
+            Assert.Equal(new object[] { "4", 2048 }, new object[] { issued.CertStatus, issued.KeyLength });
+            Assert.Equal("证书不存在", CFCAApi.QueryCert(new CFCAEntity { SerialNo = "2000000001" }).msg);
         }
 
         [Fact]

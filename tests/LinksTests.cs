@@ -103,17 +103,6 @@ namespace LanveRia.Tests
             Assert.Equal(url, Opened(url, () => clicked.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) })));
         }
 
-        // seal tools this process started (under Mono they run as mono-sgen with GarvedexSeal.exe as argument)
-        static Process[] SealTools()
-        {
-            int me = Process.GetCurrentProcess().Id;
-            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(p => p.All(char.IsDigit)).Where(p =>
-            {
-                try { return File.ReadAllText("/proc/" + p + "/cmdline").Contains("GarvedexSeal.exe") && File.ReadAllText("/proc/" + p + "/stat").Split(')')[1].Split(' ')[2] == me.ToString(); }
-                catch (Exception) { return false; }
-            }).Select(p => Process.GetProcessById(int.Parse(p))).ToArray();
-        }
-
         [Fact]
         public void SealToolStartsOnEachClickWithFreshPdfCopies()
         {
@@ -124,9 +113,9 @@ namespace LanveRia.Tests
                 foreach (string f in new[] { "testxs.pdf", "testnj.pdf", "testjg.pdf" }) File.Delete(Path.Combine(pdf, f));
                 Ui.Click(Ui.Find<PictureBox>(Ui.Main, "picQzyy"));
                 Process[] tools = null;
-                Assert.True(Ui.WaitFor(() => (tools = SealTools()).Length > 0, 10000));
+                Assert.True(Ui.WaitFor(() => (tools = Ui.Started("GarvedexSeal.exe")).Length > 0, 10000));
                 Thread.Sleep(500);
-                Assert.Single(SealTools());
+                Assert.Single(Ui.Started("GarvedexSeal.exe"));
                 tools[0].Kill();
                 tools[0].WaitForExit(5000);
                 foreach (string f in new[] { "testxs.pdf", "testnj.pdf", "testjg.pdf" })

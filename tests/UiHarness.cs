@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -228,6 +229,17 @@ namespace LanveRia.Tests
             Click(Run(() => d.Controls.OfType<Button>().First(u => u.Text == "Open")));
             // the click handler goes on after the dialog: wait until it has ended
             Assert.True(WaitFor(() => handled.IsSet && c.Visible && !Application.OpenForms.Cast<Form>().Contains(d)));
+        }
+
+        /// <summary>The programs this process started from exe (under Mono they run as mono-sgen with the exe as argument).</summary>
+        public static Process[] Started(string exe)
+        {
+            int me = Process.GetCurrentProcess().Id;
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(p => p.All(char.IsDigit)).Where(p =>
+            {
+                try { return File.ReadAllText("/proc/" + p + "/cmdline").Contains(exe) && File.ReadAllText("/proc/" + p + "/stat").Split(')')[1].Split(' ')[2] == me.ToString(); }
+                catch (Exception) { return false; }
+            }).Select(p => Process.GetProcessById(int.Parse(p))).ToArray();
         }
 
         /// <summary>Plugs the key folder in (relative paths from the test folder).</summary>

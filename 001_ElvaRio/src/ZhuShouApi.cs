@@ -53,6 +53,11 @@ namespace ElvaRio
             return GetCacheList<ZhuShouUrlEntity>("/dev-api/jshr/zhushouUrl/query?zhushouId=" + Uri.EscapeDataString(zhushouId), "ZhuShouUrlList.txt", "ZhuShouUrlList");
         }
 
+        public static RetEntity<ZhuShouEntity> GetVersion(String zhushouId, String token)
+        {
+            return ApiHelper.GetRet<ZhuShouEntity>("/dev-api/jshr/zhushou/" + ApiHelper.Q(zhushouId), "", "get", token, "GetVersion");
+        }
+
         private static RetEntity<List<T>> GetCacheList<T>(String apiUrl, String cacheFile, String method)
         {
             RetEntity<List<T>> retEntity = new RetEntity<List<T>>();

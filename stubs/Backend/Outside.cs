@@ -1,6 +1,7 @@
 // Stand-ins for the services outside the backend: Baidu OCR (always fails, the forms take manual entry), the payment
-// service (QR text, unpaid until POST /_test/pay/{orderid}), the CFCA CA (issuing and query, Base64 XML replies) and
-// the seal vendor's server (/seal/apply, /seal/defer, /seal/business/{id}, /seal/invoice).
+// service (QR text, unpaid until POST /_test/pay/{orderid}), the CFCA CA (issuing and query, Base64 XML replies; the query
+// answers from the CA's records in the store, "certs": the keys' certificates seeded from seed.json and the ones it
+// issues) and the seal vendor's server (/seal/apply, /seal/defer, /seal/business/{id}, /seal/invoice).
 using System;
 using System.Text;
 using System.Xml.Linq;
@@ -51,12 +52,20 @@ namespace Backend
                     return Cfca("3002", "证书请求或原证书序列号为空");
                 string sn = "20" + Rnd.Next(10000000, 100000000);
                 Upsert("yw", new JObject { ["ywid"] = r.P[2], ["orderId"] = r.P[0], ["productId"] = r.P[1], ["ywType"] = "01", ["serialno"] = sn }, "ywid");
+                Store.Arr("certs").Add(new JObject { ["SerialNo"] = sn, ["KeyLength"] = r.B.S("KeyLength"), ["CertStatus"] = "4" });
+                Store.Save("certs");
                 Func<string, string> fake = s => Convert.ToBase64String(Encoding.UTF8.GetBytes("stand-in " + s + " " + sn));
                 return Cfca("2000", "成功", new XElement("SerialNo", sn), new XElement("SignatureCert", fake("signature certificate")),
                     new XElement("EncryptionCert", fake("encryption certificate")), new XElement("EncryptionPrivateKey", fake("encryption private key")));
             });
-            R("POST /dev-api/3td//v/query", r => string.IsNullOrEmpty(r.B.S("SerialNo")) ? Cfca("3002", "证书序列号为空")
-                : Cfca("2000", "成功", new XElement("Certlist", new XElement("Cert", new XElement("SerialNo", r.B.S("SerialNo")), new XElement("KeyLength", 2048), new XElement("CertStatus", "4")))), true);
+            R("POST /dev-api/3td//v/query", r =>
+            {
+                if (string.IsNullOrEmpty(r.B.S("SerialNo")))
+                    return Cfca("3002", "证书序列号为空");
+                JObject c = Store.Find("certs", "SerialNo", r.B.S("SerialNo"));
+                return c == null ? Cfca("3003", "证书不存在")
+                    : Cfca("2000", "成功", new XElement("Certlist", new XElement("Cert", new XElement("SerialNo", c.S("SerialNo")), new XElement("KeyLength", c.S("KeyLength")), new XElement("CertStatus", c.S("CertStatus")))));
+            }, true);
 
             R("POST /seal/apply", Seal, true);
             R("POST /seal/defer", Seal, true);

@@ -1,5 +1,6 @@
 // Stand-in for the service's backend server: the "/dev-api/..." endpoints ElvaRio calls (login, users, orders, business
-// records, packages, products, items, dictionaries, cached lists, companies, invoice info, uploads).
+// records, packages, products, items, dictionaries, cached lists, the assistant's version, companies, invoice info,
+// uploads).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -312,6 +313,17 @@ namespace Backend
             foreach (string[] c in new[] { new[] { "zhushouCa/query", "ca" }, new[] { "zhushouPlug/query", "zhushouPlug" }, new[] { "zhushouType/query", "zhushouType" }, new[] { "zhushouItem/query", "items" },
                 new[] { "zhushouBh/list", "bh" }, new[] { "zhushouJc/list", "jc" }, new[] { "zhushouUrl/query", "url" } })
                 R("GET /dev-api/jshr/" + c[0], r => Ok(Store.Arr(c[1])), true);
+            R("GET /dev-api/jshr/zhushou/{id}", r => Store.Find("zhushou", "id", r.P[0]) is JObject z ? Ok(z) : Err(500, "助手不存在"));
+            // the assistant's published version (isUpdate, version), changed by a test's own call
+            R("POST /_test/zhushou/{id}", r =>
+            {
+                JObject z = Store.Find("zhushou", "id", r.P[0]);
+                if (z == null)
+                    return Err(500, "助手不存在");
+                z.Patch(r.B);
+                Store.Save("zhushou");
+                return Ok(z);
+            }, true);
 
             R("GET /dev-api/jshr/substance/c/list", r => Ok(List("substance", d => d.S("userId") == (r.Q.S("userId") ?? Uid(r)))));
             Func<Req, Reply> dw = r =>
@@ -324,7 +336,8 @@ namespace Backend
             R("GET /dev-api/jshr/substancefp/substance/{substanceId}", r => Ok(Store.Find("substancefp", "substanceId", r.P[0])));
             foreach (string m in new[] { "POST", "PUT" })
             {
-                R(m + " /dev-api/jshr/substancefp", r => Ok(Upsert("substancefp", r.B)));
+                // one invoice title per company: a new one replaces the company's earlier one
+                R(m + " /dev-api/jshr/substancefp", r => Ok(Upsert("substancefp", r.B, "substanceId")));
                 R(m + " /dev-api/jshr/fpinfo", r => Ok(Upsert("fpinfo", r.B)));
             }
             R("POST /dev-api/jshr/fpinfo/kp/{id}", r => FpOp(r.P[0], "1"));

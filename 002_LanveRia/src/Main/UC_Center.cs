@@ -335,6 +335,7 @@ namespace LanveRia.Main
             BackWorkHelper.Run(() =>
             {
                 retAddressEntity = ElvaRio.UserApi.GetUserAddress(Program.configEntity.Access_Token);
+                retVersionEntity = ElvaRio.ZhuShouApi.GetVersion(Program.configEntity.APP_ID, Program.configEntity.Access_Token);
             }, () =>
             {
                 //版本检查

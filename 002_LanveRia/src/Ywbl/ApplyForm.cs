@@ -754,7 +754,7 @@ namespace LanveRia.Ywbl
 
         private void SubmitFp()
         {
-
+            FpApi.SubmitFp(fpEntity, Program.configEntity.Access_Token);
         }
 
         private void btnOrder_Click(object sender, EventArgs e)

@@ -870,6 +870,7 @@ namespace LanveRia.Ywbl
         /// </summary>
         private void SubmitFp()
         {
+            FpApi.SubmitFp(fpEntity, Program.configEntity.Access_Token);
         }
         #endregion
 

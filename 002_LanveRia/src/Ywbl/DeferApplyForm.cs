@@ -764,6 +764,7 @@ namespace LanveRia.Ywbl
 
         private void SubmitFp()
         {
+            FpApi.SubmitFp(fpEntity, Program.configEntity.Access_Token);
         }
         #endregion
 
@@ -886,6 +887,7 @@ namespace LanveRia.Ywbl
             orderEntity.itemid = cbItem.SelectedValue.ToString();
             orderEntity.packageid = retPackageListEntity.data.Where(u => u.year == cbYear.SelectedValue.ToString()).FirstOrDefault().id;
             orderEntity.freemonth = txtFreeMonth.Text.Trim();
+            orderEntity.rylx = stepEntity.cusType == "02" ? "99_53" : "1_22";
             // oldcspname is "1" only for a 1024-bit key when the form was opened with certStatus
             // "4". The default status is "6".
             orderEntity.oldcspname = retCertEntity.data.Keybits == 1024 && certStatus == "4" ? "1" : "";

@@ -837,6 +837,7 @@ namespace LanveRia.Ywbl
         /// </summary>
         private void SubmitFp()
         {
+            FpApi.SubmitFp(fpEntity, Program.configEntity.Access_Token);
         }
 
         private void picSqd_Click(object sender, EventArgs e)

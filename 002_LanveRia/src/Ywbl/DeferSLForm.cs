@@ -711,6 +711,7 @@ namespace LanveRia.Ywbl
         }
         private void SubmitFp()
         {
+            FpApi.SubmitFp(fpEntity, Program.configEntity.Access_Token);
         }
 
         /// <summary>

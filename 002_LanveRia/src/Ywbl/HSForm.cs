@@ -838,6 +838,7 @@ namespace LanveRia.Ywbl
 
         private void SubmitFp()
         {
+            FpApi.SubmitFp(fpEntity, Program.configEntity.Access_Token);
         }
         #endregion
         #region 订单录入

@@ -835,6 +835,7 @@ namespace LanveRia.Ywbl
 
         private void SubmitFp()
         {
+            FpApi.SubmitFp(fpEntity, Program.configEntity.Access_Token);
         }
         #endregion
 
@@ -972,7 +973,7 @@ namespace LanveRia.Ywbl
             orderEntity.gmfDz = this.txtGmf_dwdz.Text.Trim();
             orderEntity.gmfDh = this.txtGmf_dwdh.Text.Trim();
             orderEntity.gmfYh = this.txtGmf_dwyh.Text.Trim();
-            orderEntity.gmfDh = this.txtGmf_dwzh.Text.Trim();
+            orderEntity.gmfZh = this.txtGmf_dwzh.Text.Trim();
             orderEntity.gmfDzyx = this.txtGmf_dzyx.Text.Trim();
             #endregion
 

@@ -167,6 +167,10 @@ namespace ElvaRio
             }
             catch (Exception ex)
             {
+                if (retEntity == null)
+                {
+                    retEntity = new RetEntity<IList<DicEntity>>();
+                }
                 retEntity.code = "500";
                 retEntity.msg = ex.Message;
                 MyLogHelper.WriteLog("", ex.Message, "GetDicListByType");

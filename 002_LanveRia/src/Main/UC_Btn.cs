@@ -320,9 +320,15 @@ namespace LanveRia.Main
                             }
                             if (certificateModel.Subject.IndexOf(Program.configEntity.CAOU) > -1)
                             {
-                                // DeferForm opens only when the query succeeded, the status is "4"
-                                // and the key is 2048 bits. Any other outcome goes to the
-                                // application form with the returned status.
+                                // A failed query, or one with no data, stops with a warning.
+                                // DeferForm opens only when the status is "4" and the key is
+                                // 2048 bits. Any other outcome goes to the application form with
+                                // the returned status.
+                                if (retQueryCertEntity.code != "200" || retQueryCertEntity.data == null || retQueryCertEntity.data.Count == 0)
+                                {
+                                    FormHelper.ShowWarning(retQueryCertEntity.msg, "证书检测");
+                                    return;
+                                }
                                 if (retQueryCertEntity.code == "200" && retQueryCertEntity.data[0].CertStatus == "4" && certificateModel.Keybits == 2048)
                                 {
                                     ShowForm(new DeferForm(stepEntity));
@@ -377,6 +383,7 @@ namespace LanveRia.Main
                 }
             }, (ex) =>
             {
+                ShowBtn();
                 FormHelper.ShowWarning(ex.Message, "锁内信息获取");
             });
         }
@@ -640,6 +647,7 @@ namespace LanveRia.Main
                 }
             }, (ex) =>
             {
+                ShowBtn();
                 FormHelper.ShowWarning(ex.Message, "锁内信息获取");
             });
         }       

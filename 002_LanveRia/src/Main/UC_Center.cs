@@ -52,6 +52,7 @@ namespace LanveRia.Main
         /// </summary>
         private GarvedexEntity.EnumEntity.LoginType loginType = GarvedexEntity.EnumEntity.LoginType.Pass;
         private string yzm = "";
+        private string loginPass = "";
         private int second = 180;
         private string yzmLable = "labYzm";
         private RetEntity<ZhuShouEntity> retVersionEntity = new RetEntity<ZhuShouEntity>();
@@ -244,6 +245,7 @@ namespace LanveRia.Main
                 // is set as soon as the token arrives.
                 Program.configEntity.Access_Token = retEntity.data.access_token;
                 Program.configEntity.TokenTime = DateTime.Now;
+                loginPass = pass;
                 if (retEntity.code == "200")
                 {
                     RetEntity<GarvedexEntity.UserEntity> retEntity2 = ElvaRio.LoginApi.GetUserInfo(tel, Program.configEntity.Access_Token);
@@ -382,7 +384,7 @@ namespace LanveRia.Main
                     // stored.
                     if (chkRemeber.Checked == true && loginType == GarvedexEntity.EnumEntity.LoginType.Pass)
                     {
-                        Program.configEntity.userEntity.Password = ProtectPassword(txtPass.Text);
+                        Program.configEntity.userEntity.Password = ProtectPassword(loginPass);
                     }
                     // The cache stores the token and TokenTime, so a restart within 6 hours skips
                     // the login screen.
@@ -651,6 +653,7 @@ namespace LanveRia.Main
                 if (retEntity.code == "200")
                 {
                     FormHelper.ShowSuccess("设置成功-密码设置");
+                    loginPass = user.Password;
                     panMain.BringToFront();
                     GetVersion();
                 }

@@ -142,6 +142,11 @@ namespace LanveRia.Ywbl
                 retCertEntity.code = "200";
                 // FirstOrDefault yields null when no certificate has UserAge "签名".
                 retCertEntity.data = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
+                if (retCertEntity.data == null)
+                {
+                    retCertEntity.code = "404";
+                    retCertEntity.msg = "未获取到CA锁证书！";
+                }
               
                 if (retCertEntity.code == "200")
                 {
@@ -180,8 +185,7 @@ namespace LanveRia.Ywbl
                         }
                         LogHelper.WriteLog("retSealEntity=" + JsonConvert.SerializeObject(retSealEntity));
                         // "404" still shows the certificate, with the project name forced and the
-                        // seal date blank. Any other code only warns and leaves the loading panel
-                        // in front, because only SetCertInfo brings panKey forward.
+                        // seal date blank. Any other code warns and closes the form.
                         if (retSealEntity.code == "200")
                         {
                             SetCertInfo();
@@ -198,6 +202,7 @@ namespace LanveRia.Ywbl
                         else
                         {
                             FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                            this.Close();
                         }
 
                     }
@@ -310,8 +315,11 @@ namespace LanveRia.Ywbl
 
         private void SetSeal(XS_API_SealInfo xs_API_SealInfo)
         {
-            labKeySealProjectName.Text = retSealEntity.data.projectname;
-            labKeyNo.Text = retSealEntity.data.serial;
+            if (xs_API_SealInfo != null)
+            {
+                labKeySealProjectName.Text = xs_API_SealInfo.projectname;
+                labKeyNo.Text = xs_API_SealInfo.serial;
+            }
             if (xs_API_SealInfo != null && xs_API_SealInfo.sealinfo != null)
             {
                 DataTable dt = xs_API_SealInfo.sealinfo;
@@ -545,13 +553,6 @@ namespace LanveRia.Ywbl
                 return;
             }
 
-            // AddUser runs only when there is no stored user id or ID photo path. The wizard moves
-            // on without waiting, and workCompleted reports any failure later.
-            if (string.IsNullOrEmpty(userEntity.UserId) || string.IsNullOrEmpty(userEntity.SfzzmUrl) || string.IsNullOrEmpty(userEntity.SfzfmUrl))
-            {
-                BackWorkHelper.Run(AddUser, workCompleted, errorAction);
-            }
-
             // For unit customers, the invoice title and tax number default to the key's name and
             // ID number.
             if (stepEntity.cusType == "01")
@@ -564,6 +565,33 @@ namespace LanveRia.Ywbl
             panFp.BringToFront();
             panYq.Visible = true;
             labsqdmb.Visible = true;
+
+            // AddUser runs only when there is no stored user id or ID photo path. The loading
+            // panel covers the wizard until it finishes; a failure returns to the handler panel.
+            if (string.IsNullOrEmpty(userEntity.UserId) || string.IsNullOrEmpty(userEntity.SfzzmUrl) || string.IsNullOrEmpty(userEntity.SfzfmUrl))
+            {
+                userEntity.UserName = txtJbrName.Text.Trim();
+                userEntity.Phonenumber = txtJbrTel.Text.Trim();
+                userEntity.CardID = txtJbrZjhm.Text.Trim();
+                userEntity.Email = txtJbrEmail.Text.Trim();
+                panLoading.BringToFront();
+                BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                    {
+                        panFp.BringToFront();
+                    }
+                    else
+                    {
+                        panJbr.BringToFront();
+                    }
+                }, (ex) =>
+                {
+                    errorAction(ex);
+                    panJbr.BringToFront();
+                });
+            }
         }
 
         private void workCompleted()
@@ -587,10 +615,6 @@ namespace LanveRia.Ywbl
             // Both uploads are attempted before either result is checked.
             if (fileEntityZm.code == "200" && fileEnttiyFm.code == "200")
             {
-                userEntity.UserName = txtJbrName.Text.Trim();
-                userEntity.Phonenumber = txtJbrTel.Text.Trim();
-                userEntity.CardID = txtJbrZjhm.Text.Trim();
-                userEntity.Email = txtJbrEmail.Text.Trim();
                 userEntity.SfzzmUrl = fileEntityZm.data.FilePath;
                 userEntity.SfzfmUrl = fileEnttiyFm.data.FilePath;
 
@@ -903,6 +927,10 @@ namespace LanveRia.Ywbl
         private void AddOrder()
         {
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = lisOrderFiles;
             // On success orderEntity is replaced with the server's copy. CreateBar and the payment
             // poll use retOrderEntity.data.orderid.
@@ -1097,7 +1125,7 @@ namespace LanveRia.Ywbl
                 {
                     dic.Add("ywlx", "换锁");
                     dic.Add("num", "1");//数量
-                    dic.Add("year", cbPackage.SelectedValue.ToString()); //年限
+                    dic.Add("year", ((PackageEntity)cbPackage.SelectedItem).year); //年限
                     dic.Add("danwei_name", txtNewName.Text.Trim());
                     dic.Add("danwei_card_no", txtKeyCusZjhm.Text.Trim());
                     dic.Add("jbr_name", txtJbrName.Text.Trim());
@@ -1111,7 +1139,7 @@ namespace LanveRia.Ywbl
                 {
                     dic.Add("ywlx", "换锁");
                     dic.Add("num", "1");//数量
-                    dic.Add("year", cbPackage.SelectedValue.ToString()); //年限
+                    dic.Add("year", ((PackageEntity)cbPackage.SelectedItem).year); //年限
                     dic.Add("sq_name", txtNewName.Text.Trim());
                     dic.Add("sq_card", txtKeyCusZjhm.Text.Trim());
                     dic.Add("sq_tel", txtJbrTel.Text.Trim());

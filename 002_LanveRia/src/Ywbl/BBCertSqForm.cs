@@ -128,9 +128,9 @@ namespace LanveRia.Ywbl
                 }
                 else
                 {
-                    // Any other code only warns. SetCertInfo is not called, so the loading page
-                    // stays in front.
+                    // Any other code warns and closes the form.
                     FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                    Close();
                 }
             };
             _BKGroundWorker.RunWorkerAsync();
@@ -184,8 +184,11 @@ namespace LanveRia.Ywbl
 
         private void SetSeal(XS_API_SealInfo xs_API_SealInfo)
         {
-            labKeySealProjectName.Text = retSealEntity.data.projectname;
-            labKeyNo.Text = retSealEntity.data.serial;
+            if (xs_API_SealInfo != null)
+            {
+                labKeySealProjectName.Text = xs_API_SealInfo.projectname;
+                labKeyNo.Text = xs_API_SealInfo.serial;
+            }
             if (xs_API_SealInfo!=null && xs_API_SealInfo.sealinfo!=null)
             {
                 DataTable dt = xs_API_SealInfo.sealinfo;
@@ -243,6 +246,7 @@ namespace LanveRia.Ywbl
 
         private UserEntity userEntity = new UserEntity();
         private string msg_errorName = "";
+        private string jbrSfzzmFile = "", jbrSfzfmFile = "", jbrName = "", jbrTel = "", jbrZjhm = "", jbrEmail = "";
 
         private bool CheckJbr()
         {
@@ -371,13 +375,22 @@ namespace LanveRia.Ywbl
             // path. Otherwise the saved paths are reused.
             if (string.IsNullOrEmpty(userEntity.UserId) || string.IsNullOrEmpty(userEntity.SfzzmUrl) || string.IsNullOrEmpty(userEntity.SfzfmUrl))
             {
+                jbrSfzzmFile = pictJbrSfz1.ImageLocation;
+                jbrSfzfmFile = pictJbrSfz2.ImageLocation;
+                jbrName = txtJbrName.Text.Trim();
+                jbrTel = txtJbrTel.Text.Trim();
+                jbrZjhm = txtJbrZjhm.Text.Trim();
+                jbrEmail = txtJbrEmail.Text.Trim();
                 BackWorkHelper.Run(AddUser, workCompleted, ex =>
                 {
                     errorAction(ex);
                 });
             }
-            // Runs right after starting the background job, not when AddUser completes.
-            SetQr();
+            else
+            {
+                // Without registration the confirm page is shown at once; otherwise when AddUser succeeds.
+                SetQr();
+            }
         }
 
         private void workCompleted()
@@ -386,6 +399,10 @@ namespace LanveRia.Ywbl
             {
                 FormHelper.ShowWarning(msg_errorName);
             }
+            else
+            {
+                SetQr();
+            }
         }
 
         private void AddUser()
@@ -393,14 +410,14 @@ namespace LanveRia.Ywbl
             // msg_errorName is shared by AddUser, GetSqb and AddOrder. It is reset here so that a
             // message from an earlier step is not shown again.
             msg_errorName = "";
-            RetEntity<FileEntity> retEntity_sfzzm = ElvaRio.FileApi.UpLoad(pictJbrSfz1.ImageLocation, Program.configEntity.Access_Token);
-            RetEntity<FileEntity> retEntity_sfzfm = ElvaRio.FileApi.UpLoad(pictJbrSfz2.ImageLocation, Program.configEntity.Access_Token);
+            RetEntity<FileEntity> retEntity_sfzzm = ElvaRio.FileApi.UpLoad(jbrSfzzmFile, Program.configEntity.Access_Token);
+            RetEntity<FileEntity> retEntity_sfzfm = ElvaRio.FileApi.UpLoad(jbrSfzfmFile, Program.configEntity.Access_Token);
             if (retEntity_sfzzm.code == "200" && retEntity_sfzfm.code == "200")
             {
-                userEntity.UserName = txtJbrName.Text.Trim();
-                userEntity.Phonenumber = txtJbrTel.Text.Trim();
-                userEntity.CardID = txtJbrZjhm.Text.Trim();
-                userEntity.Email = txtJbrEmail.Text.Trim();
+                userEntity.UserName = jbrName;
+                userEntity.Phonenumber = jbrTel;
+                userEntity.CardID = jbrZjhm;
+                userEntity.Email = jbrEmail;
                 userEntity.SfzzmUrl = retEntity_sfzzm.data.FilePath;
                 userEntity.SfzfmUrl = retEntity_sfzfm.data.FilePath;
                 // The entity is filled before the call. Only a "200" result is copied into the
@@ -508,6 +525,7 @@ namespace LanveRia.Ywbl
                 if (!string.IsNullOrEmpty(msg_errorName))
                 {
                     FormHelper.ShowWarning(msg_errorName);
+                    panQr.BringToFront();
                 }
                 else
                 {
@@ -601,6 +619,10 @@ namespace LanveRia.Ywbl
         private void AddOrder()
         {
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = lisOrderFiles;
             retOrderEntity = ElvaRio.OrderApi.AddOrder(orderEntity, Program.configEntity.Access_Token);
             if (retOrderEntity.code != "200")

@@ -79,11 +79,15 @@ namespace LanveRia.Ywbl
             BackgroundWorker backgroundWorker = new BackgroundWorker();
             backgroundWorker.DoWork += (s, e) =>
             {
-                retCertEntity.code = "200";
                 // The certificate is taken from the list already loaded into the program config.
-                // The first entry whose UserAge is "签名" is used, and code is set to "200" before
-                // that lookup.
+                // The first entry whose UserAge is "签名" is used, and code is set to "200" only
+                // when such an entry exists.
                 retCertEntity.data = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
+                retCertEntity.code = retCertEntity.data != null ? "200" : "404";
+                if (retCertEntity.data == null)
+                {
+                    retCertEntity.msg = "未获取到CA锁证书！";
+                }
                 if (retCertEntity.code == "200")
                 {
                     retItemEntity = ItemApi.GetZSItemBySerialNumber(Program.configEntity.APP_ID, retCertEntity.data.SerialNumber, Program.configEntity.Access_Token);
@@ -97,6 +101,12 @@ namespace LanveRia.Ywbl
             // only here and never in DoWork.
             backgroundWorker.RunWorkerCompleted += (s, e) =>
             {
+                if (e.Error != null)
+                {
+                    FormHelper.ShowWarning(e.Error.Message, "证书获取");
+                    Close();
+                    return;
+                }
                 if (retCertEntity.code != "200")
                 {
                     FormHelper.ShowWarning(retCertEntity.msg, "证书获取");
@@ -120,6 +130,7 @@ namespace LanveRia.Ywbl
                         else
                         {
                             FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                            Close();
                         }
                     }
                     else
@@ -152,8 +163,11 @@ namespace LanveRia.Ywbl
         }
         private void SetSeal(XS_API_SealInfo xs_API_SealInfo)
         {
-            labKeySealProjectName.Text = retSealEntity.data.projectname;
-            labKeyNo.Text = retSealEntity.data.serial;
+            if (xs_API_SealInfo != null)
+            {
+                labKeySealProjectName.Text = xs_API_SealInfo.projectname;
+                labKeyNo.Text = xs_API_SealInfo.serial;
+            }
             if (xs_API_SealInfo != null && xs_API_SealInfo.sealinfo != null)
             {
                 DataTable dt = xs_API_SealInfo.sealinfo;
@@ -325,7 +339,15 @@ namespace LanveRia.Ywbl
             if (string.IsNullOrEmpty(userEntity.UserId) || string.IsNullOrEmpty(userEntity.SfzzmUrl) || string.IsNullOrEmpty(userEntity.SfzfmUrl))
             {
 
-                BackWorkHelper.Run(AddUser, workCompleted, errorAction);
+                BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                    {
+                        SetQr();
+                    }
+                }, errorAction);
+                return;
             }
             SetQr();
         }
@@ -435,6 +457,7 @@ namespace LanveRia.Ywbl
                 if (!string.IsNullOrEmpty(msg_errorName))
                 {
                     FormHelper.ShowWarning(msg_errorName);
+                    panQr.BringToFront();
                 }
                 else
                 {
@@ -526,6 +549,10 @@ namespace LanveRia.Ywbl
         private void AddOrder()
         {
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = lisOrderFiles;
             retOrderEntity = OrderApi.AddOrder(orderEntity, Program.configEntity.Access_Token);
             if (retOrderEntity.code != "200")

@@ -140,10 +140,14 @@ namespace LanveRia.Ywbl
             {
                 //1、获取项目证书
                 retCertEntity.code = "200";
-                // This takes the first certificate whose UserAge is "签名". If there is none, data
-                // is null, and reading SerialNumber on the next line throws into the error
-                // callback, which warns and closes the form.
+                // This takes the first certificate whose UserAge is "签名". If there is none, the
+                // completion callback warns and closes the form.
                 retCertEntity.data = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
+                if (retCertEntity.data == null)
+                {
+                    retCertEntity.code = "404";
+                    retCertEntity.msg = "未获取到CA锁证书！";
+                }
                 if (retCertEntity.code == "200")
                 {
                     //查询最近的证书信息（已过期的也能查到）
@@ -251,6 +255,7 @@ namespace LanveRia.Ywbl
                             else
                             {
                                 FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                                Close();
                             }
                             #endregion
 
@@ -663,10 +668,24 @@ namespace LanveRia.Ywbl
             }
 
             // AddUser runs in the background only when the user id or either ID image path is
-            // missing. The panel switch below does not wait for it to finish.
+            // missing. The loading panel stays in front until it finishes.
+            bool adding = false;
             if (string.IsNullOrEmpty(userEntity.UserId) || (string.IsNullOrEmpty(userEntity.SfzzmUrl) || string.IsNullOrEmpty(userEntity.SfzfmUrl)))
             {
-                BackWorkHelper.Run(AddUser, workCompleted, errorAction);
+                adding = true;
+                panLoading.BringToFront();
+                BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                        panFp.BringToFront();
+                    else
+                        panJbr.BringToFront();
+                }, (ex) =>
+                {
+                    errorAction(ex);
+                    panJbr.BringToFront();
+                });
             }
 
             // For customer type "01", the invoice title and tax number are prefilled from the
@@ -683,7 +702,8 @@ namespace LanveRia.Ywbl
             {
                 radioButton2.Checked = true;
             }
-            panFp.BringToFront();
+            if (!adding)
+                panFp.BringToFront();
         }
         private void workCompleted()
         {
@@ -1338,6 +1358,10 @@ namespace LanveRia.Ywbl
         private void AddOrder()
         {
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = lisOrderFiles;
             retOrderEntity = OrderApi.AddOrder(orderEntity, Program.configEntity.Access_Token);
             if (retOrderEntity.code != "200")

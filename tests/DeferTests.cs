@@ -181,7 +181,11 @@ namespace LanveRia.Tests
             OrderEntity o = Reviewed(review, renamed);
             Ui.ClearBoxes();
             Ui.OpenFromList<DeferApplyBlForm>(o.orderid, "办理");
-            Assert.True(Ui.WaitFor(() => Ui.Form<DeferApplyBlForm>() == null, 60000));
+            // the window keeps answering while it works on the key
+            DateTime last = DateTime.Now;
+            double slowest = 0;
+            Assert.True(Ui.WaitFor(() => { slowest = Math.Max(slowest, (DateTime.Now - last).TotalMilliseconds); last = DateTime.Now; return Ui.Form<DeferApplyBlForm>() == null; }, 60000));
+            Assert.True(slowest < 3000, "the window did not answer for " + slowest + " ms");
             Assert.Equal(new[] { message }, Ui.Boxes);
             Assert.Equal(status, Detail(o).status);
             // the seal vendor's extension, its business record and invoice (only a package without the certificate gets there)

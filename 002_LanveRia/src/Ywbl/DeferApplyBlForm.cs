@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using GarvedexEntity;
-using System.Threading;
 using SyreRen.Form;
 using System.Collections.Generic;
 using ElvaRio;
@@ -153,7 +152,7 @@ namespace LanveRia.Ywbl
         {
             // The loading panel covers the form for the rest of the work.
             panLoading.BringToFront();
-            Thread.Sleep(5000);
+            panLoading.Refresh();
             if (productCFCAEntity != null)
                 ApplyCert();
             else

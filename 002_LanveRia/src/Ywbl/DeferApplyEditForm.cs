@@ -94,6 +94,12 @@ namespace LanveRia.Ywbl
             {
                 if (retOrderEntity.code == "200")
                 {
+                    if (retProductListEntity.code != "200" || retProductListEntity.data == null)
+                    {
+                        FormHelper.ShowWarning(retProductListEntity.msg, "订单详情获取");
+                        Close();
+                        return;
+                    }
                     Bind();
                     this.panDetail.BringToFront();
                 }

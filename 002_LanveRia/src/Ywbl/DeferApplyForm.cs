@@ -109,6 +109,11 @@ namespace LanveRia.Ywbl
             {
                 retCertEntity.code = "200";
                 retCertEntity.data = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
+                if (retCertEntity.data == null)
+                {
+                    retCertEntity.code = "404";
+                    retCertEntity.msg = "未获取到CA锁证书！";
+                }
 
                 if (retCertEntity.code == "200")
                 {
@@ -223,6 +228,7 @@ namespace LanveRia.Ywbl
                     else
                     {
                         FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                        Close();
                     }
                 }
             };
@@ -304,10 +310,10 @@ namespace LanveRia.Ywbl
 
         private void SetSeal(XS_API_SealInfo xs_API_SealInfo)
         {
-            labKeySealProjectName.Text = retSealEntity.data.projectname;
-            labKeyNo.Text = retSealEntity.data.serial;
             if (xs_API_SealInfo != null)
             {
+                labKeySealProjectName.Text = xs_API_SealInfo.projectname;
+                labKeyNo.Text = xs_API_SealInfo.serial;
                 if (xs_API_SealInfo.sealinfo != null)
                 {
                     DataTable dt = xs_API_SealInfo.sealinfo;
@@ -552,14 +558,6 @@ namespace LanveRia.Ywbl
         private void btnJbr_Click(object sender, EventArgs e)
         {
             if (!CheckJbr()) { return; }
-            // The applicant is registered only when an id or either ID-photo URL is missing. The
-            // page advances without waiting for that work to finish.
-            if (string.IsNullOrEmpty(userEntity.UserId)
-                || string.IsNullOrEmpty(userEntity.SfzzmUrl)
-                || string.IsNullOrEmpty(userEntity.SfzfmUrl))
-            {
-                BackWorkHelper.Run(AddUser, workCompleted, errorAction);
-            }
             // For cusType "01", the invoice title and tax number default to the certificate
             // holder's name and ID number.
             if (stepEntity.cusType == "01")
@@ -584,6 +582,30 @@ namespace LanveRia.Ywbl
                 labsqdmb.Visible = true;
                 labSqd.Visible = false;
             }
+            // The applicant is registered only when an id or either ID-photo URL is missing. The
+            // loading panel stays in front until that work finishes.
+            if (string.IsNullOrEmpty(userEntity.UserId)
+                || string.IsNullOrEmpty(userEntity.SfzzmUrl)
+                || string.IsNullOrEmpty(userEntity.SfzfmUrl))
+            {
+                panLoading.BringToFront();
+                BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                    {
+                        panFp.BringToFront();
+                    }
+                    else
+                    {
+                        panJbr.BringToFront();
+                    }
+                }, (Exception ex) =>
+                {
+                    errorAction(ex);
+                    panJbr.BringToFront();
+                });
+            }
         }
 
         private void workCompleted()
@@ -607,16 +629,26 @@ namespace LanveRia.Ywbl
         private void AddUser()
         {
             msg_errorName = "";
-            var fileEntity_sfzzm = FileApi.UpLoad(pictJbrSfz1.ImageLocation, Program.configEntity.Access_Token);
-            var fileEntity_sfzfm = FileApi.UpLoad(pictJbrSfz2.ImageLocation, Program.configEntity.Access_Token);
+            string sfzzmPath = "", sfzfmPath = "", jbrName = "", jbrTel = "", jbrZjhm = "", jbrEmail = "";
+            Invoke((MethodInvoker)delegate
+            {
+                sfzzmPath = pictJbrSfz1.ImageLocation;
+                sfzfmPath = pictJbrSfz2.ImageLocation;
+                jbrName = txtJbrName.Text.Trim();
+                jbrTel = txtJbrTel.Text.Trim();
+                jbrZjhm = txtJbrZjhm.Text.Trim();
+                jbrEmail = txtJbrEmail.Text.Trim();
+            });
+            var fileEntity_sfzzm = FileApi.UpLoad(sfzzmPath, Program.configEntity.Access_Token);
+            var fileEntity_sfzfm = FileApi.UpLoad(sfzfmPath, Program.configEntity.Access_Token);
             // Both ID photos must upload before the applicant is added. The config and the user
             // cache are updated only after the server accepts the applicant.
             if (fileEntity_sfzzm.code == "200" && fileEntity_sfzfm.code == "200")
             {
-                userEntity.UserName = txtJbrName.Text.Trim();
-                userEntity.Phonenumber = txtJbrTel.Text.Trim();
-                userEntity.CardID = txtJbrZjhm.Text.Trim();
-                userEntity.Email = txtJbrEmail.Text.Trim();
+                userEntity.UserName = jbrName;
+                userEntity.Phonenumber = jbrTel;
+                userEntity.CardID = jbrZjhm;
+                userEntity.Email = jbrEmail;
                 userEntity.SfzzmUrl = fileEntity_sfzzm.data.FilePath;
                 userEntity.SfzfmUrl = fileEntity_sfzfm.data.FilePath;
                 var retUser = UserApi.AddUser(userEntity, Program.configEntity.Access_Token);
@@ -667,6 +699,10 @@ namespace LanveRia.Ywbl
 
             btnKey.Visible = false;
             GetPackageList();
+            if (retPackageListEntity.code != "200" || retPackageListEntity.data.Count == 0)
+            {
+                return;
+            }
             BindCb();
             panJbr.BringToFront();
             btnKey.Visible = true;
@@ -897,6 +933,10 @@ namespace LanveRia.Ywbl
         {
             //检验订单文件
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = lisOrderFiles;
             retOrderEntity = OrderApi.AddOrder(orderEntity, Program.configEntity.Access_Token);
             if (retOrderEntity.code != "200")

@@ -125,9 +125,14 @@ namespace LanveRia.Ywbl
             SyreRen.Form.BackWorkHelper.Run(() =>
             {
                 retCertEntity.code = "200";
-                // The code is set to "200" before the lookup, so the branch below always runs with
-                // the first certificate whose UserAge is "签名".
+                // The branch below runs with the first certificate whose UserAge is "签名", when
+                // there is one.
                 retCertEntity.data = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
+                if (retCertEntity.data == null)
+                {
+                    retCertEntity.code = "404";
+                    retCertEntity.msg = "未获取到CA锁证书！";
+                }
 
                 if (retCertEntity.code == "200")
                 {
@@ -236,9 +241,9 @@ namespace LanveRia.Ywbl
                     }
                     else
                     {
-                        // For any other seal result the warning is shown but the form stays open
-                        // without SetCertInfo, so the key panel is not filled.
+                        // Any other seal result warns and closes the form.
                         SyreRen.Form.FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                        Close();
                     }
                 }
                 else
@@ -326,6 +331,10 @@ namespace LanveRia.Ywbl
             }
             BindChk();
             GetPackageList();
+            if (retPackageListEntity.code != "200" || retPackageListEntity.data.Count == 0)
+            {
+                return;
+            }
             // BindCb comes after GetPackageList because selecting the default year immediately
             // looks up a price in retPackageListEntity.
             BindCb();
@@ -665,8 +674,21 @@ namespace LanveRia.Ywbl
             // image path.
             if (string.IsNullOrEmpty(userEntity.UserId) || string.IsNullOrEmpty(userEntity.SfzzmUrl) || string.IsNullOrEmpty(userEntity.SfzfmUrl))
             {
-                SyreRen.Form.BackWorkHelper.Run(AddUser, workCompleted, errorAction);
+                SyreRen.Form.BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                    {
+                        ShowFpAfterJbr();
+                    }
+                }, errorAction);
+                return;
             }
+            ShowFpAfterJbr();
+        }
+
+        private void ShowFpAfterJbr()
+        {
             // For customer type "01" the invoice title and tax number are prefilled from the key's
             // customer name and ID number.
             if (stepEntity.cusType == "01")

@@ -105,10 +105,11 @@ namespace LanveRia.Ywbl
             System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
             bw.DoWork += (s, e) =>
             {
-                // The code is set to 200 before the lookup, so the branch below always runs.
+                // The code is set to 200 only when a certificate is found.
                 // FirstOrDefault leaves data null when no loaded certificate has UserAge "签名".
-                retCertEntity.code = "200";
                 retCertEntity.data = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
+                retCertEntity.code = retCertEntity.data != null ? "200" : "404";
+                retCertEntity.msg = retCertEntity.data != null ? "" : "未获取到CA锁证书！";
                 if (retCertEntity.code == "200")
                 {
                     retSealEntity = SealApplyHelper.GetSealInfos();
@@ -195,6 +196,7 @@ namespace LanveRia.Ywbl
                         else
                         {
                             FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                            Close();
                         }
                     }
                 }
@@ -254,8 +256,12 @@ namespace LanveRia.Ywbl
         {
             // Also fills labKeyNo from the seal serial; the no-seal path in GetKeyInfo falls back
             // on this value when it is empty.
-            labKeySealProjectName.Text = retSealEntity.data.projectname;
-            labKeyNo.Text = retSealEntity.data.serial;
+            if (retSealEntity.data != null)
+            {
+                if (retSealEntity.code == "200")
+                    labKeySealProjectName.Text = retSealEntity.data.projectname;
+                labKeyNo.Text = retSealEntity.data.serial;
+            }
             if (xs_API_SealInfo != null && xs_API_SealInfo.sealinfo != null)
             {
 
@@ -498,12 +504,26 @@ namespace LanveRia.Ywbl
         {
             if (!CheckJbr())
                 return;
-            // The upload and user creation run in the background and are not awaited, so the
-            // wizard moves on at once. GetOrderFile later reads SfzzmUrl and SfzfmUrl, which
+            // The upload and user creation run in the background, and the loading panel stays in
+            // front until they finish. GetOrderFile later reads SfzzmUrl and SfzfmUrl, which
             // AddUser sets only when it succeeds.
+            bool adding = false;
             if (string.IsNullOrEmpty(userEntity.UserId) || string.IsNullOrEmpty(userEntity.SfzzmUrl) || string.IsNullOrEmpty(userEntity.SfzfmUrl))
             {
-                BackWorkHelper.Run(AddUser, workCompleted, errorAction);
+                adding = true;
+                panLoading.BringToFront();
+                BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                        panFp.BringToFront();
+                    else
+                        panJbr.BringToFront();
+                }, (ex) =>
+                {
+                    errorAction(ex);
+                    panJbr.BringToFront();
+                });
             }
 
             // For cusType "01", the invoice title and tax number default to the key's customer
@@ -514,7 +534,8 @@ namespace LanveRia.Ywbl
                 txtGmf_nssbh.Text = txtKeyCusZjhm.Text.Trim();
             }
             txtGmf_dzyx.Text = txtJbrEmail.Text.Trim();
-            panFp.BringToFront();
+            if (!adding)
+                panFp.BringToFront();
             panYq.Visible = true;
             // The seal date is parsed only when the seal lookup returned 200. A seal still in date
             // offers the generated form; otherwise the template download is shown.
@@ -609,6 +630,11 @@ namespace LanveRia.Ywbl
             // The package list must be loaded before BindCb, because selecting a year there looks
             // up its price in retPackageListEntity.
             GetPackageList();
+            if (retPackageListEntity.code != "200" || retPackageListEntity.data.Count == 0)
+            {
+                btnKey.Visible = true;
+                return;
+            }
             BindCb();
             panJbr.BringToFront();
             btnKey.Visible = true;
@@ -834,6 +860,10 @@ namespace LanveRia.Ywbl
         {
             // The attachment list is rebuilt each time an order is submitted.
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = lisOrderFiles;
             retOrderEntity = OrderApi.AddOrder(orderEntity, Program.configEntity.Access_Token);
             if (retOrderEntity.code != "200")

@@ -90,6 +90,11 @@ namespace LanveRia.Ywbl
                 // Only the first certificate whose UserAge is "签名" is used for the rest of the
                 // form.
                 retCertEntity.data = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();
+                if (retCertEntity.data == null)
+                {
+                    retCertEntity.code = "404";
+                    retCertEntity.msg = "未获取到CA锁证书！";
+                }
                 if (retCertEntity.code == "200")
                 {
                     // This test is repeated in RunWorkerCompleted. Both must stay identical, or
@@ -199,8 +204,8 @@ namespace LanveRia.Ywbl
                 }
                 else
                 {
-                    // SetCertInfo is not called on this path, so panKey is not brought forward.
                     FormHelper.ShowWarning(retSealEntity.msg, "签章获取");
+                    Close();
                 }
 
 
@@ -330,8 +335,11 @@ namespace LanveRia.Ywbl
         }
         private void SetSeal(XS_API_SealInfo xs_API_SealInfo)
         {
-            labKeySealProjectName.Text = retSealEntity.data.projectname;
-            labKeyNo.Text = retSealEntity.data.serial;
+            if (xs_API_SealInfo != null)
+            {
+                labKeySealProjectName.Text = xs_API_SealInfo.projectname;
+                labKeyNo.Text = xs_API_SealInfo.serial;
+            }
             if (xs_API_SealInfo != null && xs_API_SealInfo.sealinfo != null)
             {
                 DataTable dtSeal = xs_API_SealInfo.sealinfo;
@@ -615,14 +623,29 @@ namespace LanveRia.Ywbl
             {
                 return;
             }
-            // The agent is registered only when the id or either ID-card image URL is missing.
+            // The agent is registered only when the id or either ID-card image URL is missing. The
+            // loading panel stays in front until it finishes.
+            bool adding = false;
             if (!string.IsNullOrEmpty(userEntity.UserId) && !string.IsNullOrEmpty(userEntity.SfzzmUrl) && !string.IsNullOrEmpty(userEntity.SfzfmUrl))
             {
 
             }
             else
             {
-                BackWorkHelper.Run(AddUser, workCompleted, errorAction);
+                adding = true;
+                panLoading.BringToFront();
+                BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                        panFp.BringToFront();
+                    else
+                        panJbr.BringToFront();
+                }, (ex) =>
+                {
+                    errorAction(ex);
+                    panJbr.BringToFront();
+                });
             }
             // Unit customers get the invoice title and tax number prefilled from the certificate.
             if (stepEntity.cusType == "01")
@@ -631,7 +654,8 @@ namespace LanveRia.Ywbl
                 txtGmf_nssbh.Text = txtKeyCusZjhm.Text.Trim();
             }
             txtGmf_dzyx.Text = txtJbrEmail.Text.Trim();
-            panFp.BringToFront();
+            if (!adding)
+                panFp.BringToFront();
             // This overrides the default year chosen in BindChk, based on the free months left.
             if (int.Parse(txtFreeMonth.Text) <= 12)
             {
@@ -989,6 +1013,10 @@ namespace LanveRia.Ywbl
         private void AddOrder()
         {
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = lisOrderFiles;
             retOrderEntity = OrderApi.AddOrder(orderEntity, Program.configEntity.Access_Token);
             if (retOrderEntity.code != "200")

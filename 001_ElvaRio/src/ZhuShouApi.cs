@@ -73,6 +73,10 @@ namespace ElvaRio
             }
             catch (Exception ex)
             {
+                if (retEntity == null)
+                {
+                    retEntity = new RetEntity<List<T>>();
+                }
                 retEntity.code = "500";
                 retEntity.msg = ex.Message;
                 MyLogHelper.WriteLog("", ex.Message, method);

@@ -263,8 +263,8 @@ namespace LanveRia.Ywbl
 
             //获取产品包
             retPackageListEntity = PackageApi.GetPackageList(this.stepEntity.trafficType, this.stepEntity.cusType, this.cbItem.SelectedValue.ToString(), "", Program.configEntity.Access_Token, typeId, retCertEntity.data.CertType, bgProject, "02");
-            // A failed request or an empty package list closes the form. The caller (btnDw_Click)
-            // still carries on with BindCb after Close returns.
+            // A failed request or an empty package list closes the form, and the caller
+            // (btnDw_Click) stops there.
             if (retPackageListEntity.code == "200")
             {
                 if (retPackageListEntity.data.Count == 0)
@@ -282,10 +282,13 @@ namespace LanveRia.Ywbl
 
         private void SetSeal(SyreRen.ShareSun.XS_API_SealInfo xs_API_SealInfo)
         {
-            this.labKeySealProjectName.Text = retSealEntity.data.projectname;
-            // The key number shown and sent with the order comes from the seal data when seals
-            // exist. This is why GetKeyInfo checks it before asking the device.
-            this.labKeyNo.Text = retSealEntity.data.serial;
+            if (xs_API_SealInfo != null)
+            {
+                this.labKeySealProjectName.Text = xs_API_SealInfo.projectname;
+                // The key number shown and sent with the order comes from the seal data when seals
+                // exist. This is why GetKeyInfo checks it before asking the device.
+                this.labKeyNo.Text = xs_API_SealInfo.serial;
+            }
 
             if (xs_API_SealInfo != null && xs_API_SealInfo.sealinfo != null)
             {
@@ -580,15 +583,28 @@ namespace LanveRia.Ywbl
             }
 
             // The agent is uploaded and saved in the background only when an id or either ID card
-            // URL is missing. The wizard moves on without waiting for it, and failures appear
-            // later as a warning.
+            // URL is missing. The loading panel stays in front until it finishes.
+            bool adding = false;
             if (string.IsNullOrEmpty(userEntity.UserId)
                     || string.IsNullOrEmpty(userEntity.SfzzmUrl)
                     || string.IsNullOrEmpty(userEntity.SfzfmUrl)
                 )
             {
                 //提交添加经办人信息
-                BackWorkHelper.Run(AddUser, workCompleted, errorAction);
+                adding = true;
+                this.panLoading.BringToFront();
+                BackWorkHelper.Run(AddUser, () =>
+                {
+                    workCompleted();
+                    if (string.IsNullOrEmpty(msg_errorName))
+                        this.panFp.BringToFront();
+                    else
+                        this.panJbr.BringToFront();
+                }, (ex) =>
+                {
+                    errorAction(ex);
+                    this.panJbr.BringToFront();
+                });
             }
 
             // For customer type "01" the invoice title and tax number are prefilled from the key
@@ -601,7 +617,8 @@ namespace LanveRia.Ywbl
             }
             txtGmf_dzyx.Text = txtJbrEmail.Text.Trim();
 
-            this.panFp.BringToFront();
+            if (!adding)
+                this.panFp.BringToFront();
 
             panYq.Visible = true;
 
@@ -699,6 +716,10 @@ namespace LanveRia.Ywbl
                 this.btnKey.Visible = false;
                 // Order matters: GetPackageList fills the data that BindCb's year handler reads.
                 GetPackageList();
+                if (retPackageListEntity.code != "200" || retPackageListEntity.data.Count == 0)
+                {
+                    return;
+                }
                 BindCb();
                 BindJbr();
                 this.panJbr.BringToFront();
@@ -1000,6 +1021,10 @@ namespace LanveRia.Ywbl
             // Files are uploaded inside the background call, after the order fields were captured
             // on the UI thread.
             GetOrderFile();
+            if (!string.IsNullOrEmpty(msg_errorName))
+            {
+                return;
+            }
             orderEntity.orderFiles = this.lisOrderFiles;
 
             this.retOrderEntity = OrderApi.AddOrder(orderEntity, Program.configEntity.Access_Token);

@@ -103,7 +103,7 @@ namespace LanveRia.Main
         /// </summary>
         public bool Show1024(string trafficType)
         {
-            bool flagReg_flagcheck = true;
+            bool confirmed = true;
             string tip = "";
             if (trafficType == "03")
             {
@@ -120,10 +120,10 @@ namespace LanveRia.Main
             string msg = "当前证书已不支持" + tip + "，需新发证书，请确认锁内没有已经上传等待开标的项目，否则将导致无法解密，是否继续操作？";
             if (!FormHelper.ShowConfirm(msg, "确认锁内没有已经上传等待开标的项目"))
             {
-                flagReg_flagcheck = false;
+                confirmed = false;
                 ShowBtn();
             }
-            return flagReg_flagcheck;
+            return confirmed;
         }
         /// <summary>
         /// 检验换锁2

@@ -364,7 +364,7 @@ namespace LanveRia.Main
                         {
                             // 0x400 is WM_USER, the first message number free for application use.
                             // SendMessage waits until the updater window has handled the message.
-                            SendMessage(hwnd.ToInt32(), LOGINFORM_MSG, new IntPtr((long)1), new IntPtr((long)301));
+                            SendMessage(hwnd.ToInt32(), LOGINFORM_MSG, new IntPtr(1), new IntPtr(301));
                         }
                     }
                     catch (Exception ex)

@@ -698,7 +698,7 @@ namespace LanveRia.Ywbl
             txtGmf_dzyx.Text = txtJbrEmail.Text.Trim();
             // A zero price selects "不需要", which sets the invoice value to "2". decimal.Parse
             // throws on empty or non-numeric text.
-            if (decimal.Parse(txtJine.Text) <= decimal.Parse((0).ToString()))
+            if (decimal.Parse(txtJine.Text) <= 0)
             {
                 radioButton2.Checked = true;
             }

@@ -1045,14 +1045,14 @@ namespace LanveRia.Ywbl
             msg_errorName = "";
             // The application form is read from the picture box's ImageLocation, which both the
             // file pick and the generated form set through Load.
-            RetEntity<FileEntity> Entity_SfzUrl = FileApi.UpLoad(picSqd.ImageLocation, Program.configEntity.Access_Token);
+            RetEntity<FileEntity> Entity_SqbUrl = FileApi.UpLoad(picSqd.ImageLocation, Program.configEntity.Access_Token);
 
-            if (Entity_SfzUrl.code == "200")
+            if (Entity_SqbUrl.code == "200")
             {
                 OrderFileEntity sqbFileEntity = new OrderFileEntity
                 {
                     fileType = "01",
-                    filePath = Entity_SfzUrl.data.FilePath
+                    filePath = Entity_SqbUrl.data.FilePath
                 };
                 lisOrderFiles.Add(sqbFileEntity);
             }

@@ -4,7 +4,7 @@ set -e
 cd "$(dirname "$0")"
 dotnet build LanveRia.sln -c Release -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all
-bin=002_LanveRia/bin/Release/net48
+bin=LanveRia/bin/Release/net48
 be=stubs/Backend/bin/Release/net48
 mono $be/Backend.exe 18080 $be/data &
 trap "kill $! 2>/dev/null" EXIT

@@ -49,6 +49,7 @@ namespace LanveRia.Ywbl
             {
                 // ShowForm runs inside the try, so an exception from the reissue form is also
                 // reported here.
+                ret.code = "500";
                 ret.msg = ex.Message;
             }
             if (ret.code != "200")

@@ -101,6 +101,13 @@ namespace LanveRia.Ywbl
                         else
                         {
                             serialNo = orderEntity.oldcetno;
+                            // A certificate already issued for this order whose install failed
+                            // (status "8") is renewed by its serial instead of applied for again.
+                            if (retNewestYwEntity.data != null && retNewestYwEntity.data.status == "8")
+                            {
+                                CFCAApplyName = "RenewAndDownload";
+                                serialNo = retNewestYwEntity.data.serialno;
+                            }
                             if (retProductListEntity.code == "200")
                             {
                                 // A type "01" product drives the certificate step and a type "02"
@@ -309,9 +316,9 @@ namespace LanveRia.Ywbl
                 else if (retInstallCertEntity.code != "200")
                 {
                     FormHelper.ShowWarning(retInstallCertEntity.msg, "证书写入");
-                    // A failed install switches this instance to renewal mode. A later ApplyCert
-                    // then sends SerialNo, which holds the serial just issued (set at 220),
-                    // instead of submitting a new application.
+                    // A failed install switches to renewal mode. The form closes, so the next one
+                    // opened for this order takes the mode from the business record saved with
+                    // status "8" and sends the serial just issued instead of a new application.
                     CFCAApplyName = "RenewAndDownload";
                     Close();
                 }
